@@ -1,0 +1,181 @@
+using System.Windows.Forms;
+using ValvoMexAmsCommon;
+using AmsLib;
+using System.Xml.Serialization;
+
+namespace DrareVex
+{
+    partial class frmMDIMain
+    {
+        private ToolStripMenuItem mnuProcessChartRecord;
+        private ToolStripMenuItem mnuProcessChartRecordActive;
+        private ToolStripMenuItem mnuProcessRecord;
+        private ToolStripMenuItem mnuProcessRecordStart;
+        private ToolStripMenuItem mnuProcessRecordStop;
+        private ToolStripMenuItem mnuProcessChart;
+        private ToolStripMenuItem mnuProcessChartMassFlow;
+        private ToolStripMenuItem mnuProcessChartVolFlow;
+        private ToolStripMenuItem mnuProcessChartDens;
+        private ToolStripMenuItem mnuProcessChartTemp;
+        private ToolStripMenuItem mnuProcessChartRecord4SActive;
+        private ToolStripMenuItem mnuProcessRecord4S;
+        private ToolStripMenuItem mnuProcessRecord4SStart;
+        private ToolStripMenuItem mnuProcessRecord4SStop;
+        private ToolStripMenuItem mnuProcessChart4S;
+        private ToolStripMenuItem mnuProcessChart4STemp;
+
+        private ToolStrip tlbChartRecord;
+        private ToolStripButton tbtRecordStart;
+        private ToolStripButton tbtRecordStop;
+        private ToolStripButton tbtChartMassFlow;
+        private ToolStripButton tbtChartVolFlow;
+        private ToolStripButton tbtChartDens;
+        private ToolStripButton tbtChartTemp;
+
+        private ToolStrip tlbChartRecord4Service;
+        private ToolStripButton tbtRecord4SStart;
+        private ToolStripButton tbtRecord4SStop;
+        private ToolStripButton tbtChart4STemp;
+        private ToolStripButton tbtChart4SAmp;
+        private ToolStripButton tbtChart4SDriveFreq;
+        private ToolStripButton tbtChart4SDriveOutput;
+
+        /// <summary>
+        /// 驱动输出图
+        /// </summary>
+        private ToolStripMenuItem mnuProcessChart4SDriveOutput;
+        /// <summary>
+        /// 驱动频率图
+        /// </summary>
+        private ToolStripMenuItem mnuProcessChart4SDriveFreq;
+        /// <summary>
+        /// 振幅图
+        /// </summary>
+        private ToolStripMenuItem mnuProcessChart4SAmp;
+
+        /// <summary>
+        /// 相位差图
+        /// </summary>
+        private ToolStripMenuItem mnuProcessChart4SPhaseDiff;
+        /// <summary>
+        /// 相位差
+        /// </summary>
+        private ToolStripButton tbtChart4SPhaseDiff;
+
+        // Chart and Record Tool Bar Visibility
+        public void InitChartMenuToolBar(byte ubytKind, bool blnVisible)
+        {
+            if (ubytKind == 0)
+            {
+                // Chart & Record
+                tlbChartRecord.Visible = blnVisible;
+                tbtRecordStart.Checked = false;
+                tbtRecordStop.Checked = true;
+
+                tbtChartMassFlow.Checked = false;
+                tbtChartVolFlow.Checked = false;
+                tbtChartDens.Checked = false;
+                tbtChartTemp.Checked = false;
+                tbtChart4SAmp.Checked = false;
+                tbtChart4SDriveFreq.Checked = false;
+                tbtChart4SDriveOutput.Checked = false;
+                tbtChart4SPhaseDiff.Checked = false;
+
+                mnuProcessChartRecordActive.Checked = tlbChartRecord.Visible;
+                mnuProcessRecord.Enabled = blnVisible;
+                mnuProcessChart.Enabled = blnVisible;
+
+                mnuProcessRecordStart.Checked = tbtRecordStart.Checked;
+                mnuProcessRecordStop.Checked = tbtRecordStop.Checked;
+
+                mnuProcessChartMassFlow.Checked = tbtChartMassFlow.Checked;
+                mnuProcessChartVolFlow.Checked = tbtChartVolFlow.Checked;
+                mnuProcessChartDens.Checked = tbtChartDens.Checked;
+                mnuProcessChartTemp.Checked = tbtChartTemp.Checked;
+
+                mnuProcessChart4SAmp.Checked = tbtChart4SAmp.Checked;
+                mnuProcessChart4SDriveFreq.Checked = tbtChart4SDriveFreq.Checked;
+                mnuProcessChart4SDriveOutput.Checked = tbtChart4SPhaseDiff.Checked;
+                mnuProcessChart4SPhaseDiff.Checked = tbtChart4SPhaseDiff.Checked;
+
+            }
+            else if (ubytKind == 1)
+            {
+                // Chart & Record for Service
+                tlbChartRecord4Service.Visible = blnVisible;
+                tbtRecord4SStart.Checked = false;
+                tbtRecord4SStop.Checked = true;
+
+                tbtChart4SAmp.Checked = false;
+                tbtChart4SDriveFreq.Checked = false;
+                tbtChart4SDriveOutput.Checked = false;
+                tbtChart4SPhaseDiff.Checked = false;
+
+                tbtChart4STemp.Checked = false;
+
+                mnuProcessChartRecord4SActive.Checked = tlbChartRecord4Service.Visible;
+                mnuProcessRecord4S.Enabled = blnVisible;
+                mnuProcessChart4S.Enabled = blnVisible;
+
+                mnuProcessRecord4SStart.Checked = tbtRecord4SStart.Checked;
+                mnuProcessRecord4SStop.Checked = tbtRecord4SStop.Checked;
+
+                mnuProcessChart4SAmp.Checked = tbtChart4SAmp.Checked;
+                mnuProcessChart4SDriveFreq.Checked = tbtChart4SDriveFreq.Checked;
+                mnuProcessChart4SDriveOutput.Checked = tbtChart4SPhaseDiff.Checked;
+                mnuProcessChart4SPhaseDiff.Checked = tbtChart4SPhaseDiff.Checked;
+                mnuProcessChart4STemp.Checked = tbtChart4STemp.Checked;
+
+                mnuProcessChartRecord.Enabled = blnVisible ? false : true;
+            }
+        }
+
+        // Restore Chart and Record Menu & Tool Bar
+        public void RestoreChartMenuToolBar(Form frmForm)
+        {
+            if (frmForm == CForms.frmNProcessChartMassFlow)
+            {
+                tbtChartMassFlow.Checked = false;
+                mnuProcessChartMassFlow.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChartVolFlow)
+            {
+                tbtChartVolFlow.Checked = false;
+                mnuProcessChartVolFlow.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChartDens)
+            {
+                tbtChartDens.Checked = false;
+                mnuProcessChartDens.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChartTemp)
+            {
+                tbtChartTemp.Checked = false;
+                mnuProcessChartTemp.Checked = false;
+
+                tbtChart4STemp.Checked = false;
+                mnuProcessChart4STemp.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChart4SAmp)
+            {
+                tbtChart4SAmp.Checked = false;
+                mnuProcessChart4SAmp.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChart4SDriveFreq)
+            {
+                tbtChart4SDriveFreq.Checked = false;
+                mnuProcessChart4SDriveFreq.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChart4SDriveOutput)
+            {
+                tbtChart4SDriveOutput.Checked = false;
+                mnuProcessChart4SDriveOutput.Checked = false;
+            }
+            if (frmForm == CForms.frmNProcessChart4SPhaseDiff)
+            {
+                tbtChart4SPhaseDiff.Checked = false;
+                mnuProcessChart4SPhaseDiff.Checked = false;
+            }
+        }
+    }
+}
