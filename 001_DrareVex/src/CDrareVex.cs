@@ -6,7 +6,7 @@ using System.IO.Ports;
 using nSerialPortAccess;
 namespace DrareVex
 {
-public class CDrareVex
+public partial class CDrareVex
 {
 	public static frmMDIMain frmNMDIMain = null;
 

@@ -488,9 +488,9 @@ namespace DrareVex
 			CDrareVex.gblnAutoZeroFingerprintFactoryFlg = false;
 			CDrareVex.gblnAutoZeroFingerprintFieldFlg = false;
 			CDrareVex.frmNMDIMain.EnableMenuBar(uintFormID, true);
-            objComm.RemoveCmdQue(uintFormID);
+            clsHart.RemoveCmdQue(uintFormID);
 
-			clsHart.CloseCommPort();
+			objComm.CloseCommPort();
         }
     }
 }

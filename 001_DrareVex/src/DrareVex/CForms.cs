@@ -103,6 +103,7 @@ namespace DrareVex
         public static frmMainteDSPMainteMode frmNMainteDSPMainteMode;
         public static frmMainteEEPROMTest frmNMainteEEPROMTest;
         public static frmMainteConfigChangeCnt frmNMainteConfigChangeCnt;
+        public static frmInitTotalVolume frmNInitTotalVolume;
         public static frmServiceIntegrityAdvisorFactoryFingerprint frmNServiceIntegrityAdvisorFactoryFingerprint;
         public static frmServiceIntegrityAdvisorFieldFingerprint frmNServiceIntegrityAdvisorFieldFingerprint;
         public static frmServiceIntegrityAdvisorRefValue frmNServiceIntegrityAdvisorRefValue;

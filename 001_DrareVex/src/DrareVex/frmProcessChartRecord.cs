@@ -1028,6 +1028,28 @@ namespace DrareVex
 			}
 		}
 
+		//記録開始（記録ファイルを選択して作成）：開始した場合True
+		public bool StartRecord(byte ubytKind)
+		{
+			SaveFileDialog objSaveFileDlg = null;
+
+			objSaveFileDlg = new SaveFileDialog();
+			objSaveFileDlg.FileName = "ChartRecord";
+			objSaveFileDlg.Filter = "Log File (*.csv)|*.csv";
+			if (objSaveFileDlg.ShowDialog() != DialogResult.OK)
+			{
+				return false;
+			}
+
+			swFile = new System.IO.StreamWriter(objSaveFileDlg.FileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
+			blnFileCreate = true;
+			blnFirstLogWrite = true;
+			blnInRecordingStandard = (ubytKind == 0);
+			blnInRecordingService = (ubytKind == 1);
+
+			return true;
+		}
+
 		public void StopRecord()
 		{
 			blnInRecordingStandard = false;

@@ -35,7 +35,7 @@ public class CComm
 					(int)CDrareVex.gubytCommDataBits,
 					CDrareVex.geptsCommStopBits);
 
-		if(eErrorCode != cSerialPortAccess.eErrorCode.SCS_NONE)
+		if(eErrorCode != cSerialPortAccess.eErrorCode.SIO_ERR_NONE)
 		{
 			objControls.ShowMsgBoxSystem(10, CDrareVex.gstrCommPortName);
 			blnRetuCode = false;
@@ -44,7 +44,7 @@ public class CComm
 
 		//open port
 		eErrorCode = CDrareVex.gCSrlPrtAcs.mPortOpen();
-		if(eErrorCode != cSerialPortAccess.eErrorCode.SCS_NONE)
+		if(eErrorCode != cSerialPortAccess.eErrorCode.SIO_ERR_NONE)
 		{
 			objControls.ShowMsgBoxSystem(11, CDrareVex.gstrCommPortName);
 			blnRetuCode = false;
@@ -66,7 +66,7 @@ public class CComm
 
 		if(CDrareVex.gblnCommPortOpen)
 		{
-			if(CDrareVex.gCSrlPrtAcs.mPortClose() == cSerialPortAccess.eErrorCode.SCS_NONE)
+			if(CDrareVex.gCSrlPrtAcs.mPortClose() == cSerialPortAccess.eErrorCode.SIO_ERR_NONE)
 			{
 				CDrareVex.gblnCommPortOpen = false;
 				CDrareVex.frmNMDIMain.DispCommStatus("CLOSE");

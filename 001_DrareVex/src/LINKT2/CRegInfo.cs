@@ -50,5 +50,15 @@ public class CRegInfo
 
 		return(strSerialPortNames);
 	}
+
+	//ロケール取得（0:日本語 1:英語）
+	public byte GetSystemInfo()
+	{
+		if(System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ja")
+		{
+			return(0);
+		}
+		return(1);
+	}
 }
 }

@@ -4,13 +4,6 @@ using System.Windows.Forms;
 using nSerialPortAccess;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
-using System.DirectoryServices;
-using DrareVex.CEZLComm;
-using DrareVex.CEZLDataManagement;
-using DrareVex.CEZLFormManagement;
-using DrareVex.CEZLLanguageResource;
-using DrareVex.CEZLParameter;
-using MainForms;
 
 namespace DrareVex
 {
@@ -646,17 +639,6 @@ namespace DrareVex
                     ulngRetryCnt = 0;
                     return;
                 case (byte)enmRecvStat.TIMEOUT_ERROR:             //受信タイムアウト
-                                                                  //デバッグ用のログ作成
-                    if (CDrareVex.gbytDebugCommTrace != 0)
-                    {
-                        CForms.frmNDebug.CreateDebugText(sprRecvResult.cmdno, sprRecvResult.recvdat, (byte)2);
-                    }
-                    blnWaitResponse = false;
-                    blnOneExistInAllQue = false;
-                    aulngCmdQueNum[uintCmdQueFormID] = 0;
-                    ulngRetryCnt = 0;
-                    return;
-
                 case (byte)enmRecvStat.CHECKSUM_ERROR:            //データベリティエラー
                 case (byte)enmRecvStat.BNTCOUNT_ERROR:            //バイトカウントエラー
                 case (byte)enmRecvStat.DEVFORMAT_ERROR:           //データフォーマットエラー

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Drawing;
-using CommonModule;
-using DrawChart;
 
 namespace DrareVex {
 	//	サービスモード｜自動校正
@@ -1005,6 +1003,11 @@ namespace DrareVex {
         }
 
         //フォームを閉じる
+        //密度パラメータ計算 (shell: completed by the auto cal issue)
+        public void CalDensParam()
+        {
+        }
+
         public void CloseForm(object sender, EventArgs e)
         {
 

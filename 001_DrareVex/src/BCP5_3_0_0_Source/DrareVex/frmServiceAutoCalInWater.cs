@@ -292,7 +292,7 @@ namespace DrareVex
         if (!ccontrol.ShowMsgBoxConfirmOK((ushort) 1015, this.Text))
           return;
         CDrareVex.gobjParam[2111] = (object) this.txtDensHigh.Text;
-        ccontrol.EnableControls((Control) this, false);
+        ccontrol.EnableControls((Form) this, false);
         this.pgbMeasure.Visible = true;
         this.btnCancel.Enabled = true;
         this.btnCancel.Focus();
@@ -374,7 +374,7 @@ namespace DrareVex
           if (this.blnFirstDisp)
           {
             this.Cursor = Cursors.Default;
-            ccontrol.EnableControls((Control) this, true);
+            ccontrol.EnableControls((Form) this, true);
             this.btnOK.Focus();
             this.blnFirstDisp = false;
           }
@@ -405,7 +405,7 @@ namespace DrareVex
       }
       cchart.RemoveCmdQue(this.uintFormID);
       this.Cursor = Cursors.Default;
-      ccontrol.EnableControls((Control) this, true);
+      ccontrol.EnableControls((Form) this, true);
       this.btnCancel.Focus();
       ccontrol.ShowMsgBoxResCode(ubytCmdNo, ubytResCode, this.Text);
     }
@@ -448,7 +448,7 @@ namespace DrareVex
       this.btnOK.Enabled = true;
       this.btnCancel.Enabled = true;
       this.Cursor = Cursors.WaitCursor;
-      ccontrol.EnableControls((Control) this, false);
+      ccontrol.EnableControls((Form) this, false);
       this.SetSendCommand((byte) 1, (byte) 2);
     }
 

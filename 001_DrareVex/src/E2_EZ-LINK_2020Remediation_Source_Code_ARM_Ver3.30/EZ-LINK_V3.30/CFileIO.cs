@@ -5,7 +5,7 @@ namespace DrareVex
 	using System.Text;
 	using System.Windows.Forms;
 
-	public class CFileIO
+	public partial class CFileIO
 	{
 		public int GetParameterInfo(string strFileName)
 		{

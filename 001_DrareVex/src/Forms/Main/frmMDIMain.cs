@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using cSerialPortAccess;
 using System.Drawing.Printing;
 
 namespace DrareVex

@@ -1,4 +1,3 @@
-using cSerialPortAccess;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Security.Permissions;
-using Braneria.SerialPort;
-using DrareVex.Global;
 
 // DEVICE CALL DLL
-using DrareVex.DeviceBaseFunc;
 
 namespace DrareVex {
 	public partial class frmMDIMain : System.Windows.Forms.Form

@@ -5,7 +5,6 @@ namespace DrareVex
 	using System.Drawing.Printing;
 	using System.Windows.Forms;
 	using System;
-	using MusenCLI ;
 
 	public partial class frmDialogProving : System.Windows.Forms.Form
 	{

@@ -1,6 +1,5 @@
 namespace DrareVex
 {
-	using cSerialPortAccess;
 	using System;
 	using System.ComponentModel;
 	using System.IO.Ports;

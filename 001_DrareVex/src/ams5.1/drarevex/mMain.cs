@@ -1,66 +1,29 @@
 using System.Windows.Forms;
-using ValvoMexAmsCommon;
-using AmsLib;
 using System.Xml.Serialization;
 
 namespace DrareVex
 {
     partial class frmMDIMain
     {
-        private ToolStripMenuItem mnuProcessChartRecord;
-        private ToolStripMenuItem mnuProcessChartRecordActive;
-        private ToolStripMenuItem mnuProcessRecord;
-        private ToolStripMenuItem mnuProcessRecordStart;
-        private ToolStripMenuItem mnuProcessRecordStop;
-        private ToolStripMenuItem mnuProcessChart;
-        private ToolStripMenuItem mnuProcessChartMassFlow;
-        private ToolStripMenuItem mnuProcessChartVolFlow;
-        private ToolStripMenuItem mnuProcessChartDens;
-        private ToolStripMenuItem mnuProcessChartTemp;
-        private ToolStripMenuItem mnuProcessChartRecord4SActive;
-        private ToolStripMenuItem mnuProcessRecord4S;
-        private ToolStripMenuItem mnuProcessRecord4SStart;
-        private ToolStripMenuItem mnuProcessRecord4SStop;
-        private ToolStripMenuItem mnuProcessChart4S;
-        private ToolStripMenuItem mnuProcessChart4STemp;
 
-        private ToolStrip tlbChartRecord;
-        private ToolStripButton tbtRecordStart;
-        private ToolStripButton tbtRecordStop;
-        private ToolStripButton tbtChartMassFlow;
-        private ToolStripButton tbtChartVolFlow;
-        private ToolStripButton tbtChartDens;
-        private ToolStripButton tbtChartTemp;
 
-        private ToolStrip tlbChartRecord4Service;
-        private ToolStripButton tbtRecord4SStart;
-        private ToolStripButton tbtRecord4SStop;
-        private ToolStripButton tbtChart4STemp;
-        private ToolStripButton tbtChart4SAmp;
-        private ToolStripButton tbtChart4SDriveFreq;
-        private ToolStripButton tbtChart4SDriveOutput;
 
         /// <summary>
         /// 驱动输出图
         /// </summary>
-        private ToolStripMenuItem mnuProcessChart4SDriveOutput;
         /// <summary>
         /// 驱动频率图
         /// </summary>
-        private ToolStripMenuItem mnuProcessChart4SDriveFreq;
         /// <summary>
         /// 振幅图
         /// </summary>
-        private ToolStripMenuItem mnuProcessChart4SAmp;
 
         /// <summary>
         /// 相位差图
         /// </summary>
-        private ToolStripMenuItem mnuProcessChart4SPhaseDiff;
         /// <summary>
         /// 相位差
         /// </summary>
-        private ToolStripButton tbtChart4SPhaseDiff;
 
         // Chart and Record Tool Bar Visibility
         public void InitChartMenuToolBar(byte ubytKind, bool blnVisible)

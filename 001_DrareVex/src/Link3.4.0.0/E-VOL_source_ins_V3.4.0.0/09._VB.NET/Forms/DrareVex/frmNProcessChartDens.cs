@@ -1,6 +1,5 @@
 namespace DrareVex
 {
-    using DrareVex.Common;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

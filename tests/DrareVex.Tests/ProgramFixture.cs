@@ -1,0 +1,129 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DrareVex;
+using Xunit;
+
+// The program started as Main starts it, on its own UI thread; tests act on it through OnUi.
+public sealed class ProgramFixture : IDisposable
+{
+	public static readonly string Root = FindRoot();
+
+	public ProgramFixture()
+	{
+		var ui = new Thread(() => typeof(CDrareVex).Assembly.EntryPoint.Invoke(null, null));
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.IsBackground = true;
+		ui.Start();
+		Assert.True(WaitFor(() => CDrareVex.frmNMDIMain != null && CDrareVex.frmNMDIMain.IsHandleCreated && CDrareVex.frmNMDIMain.Visible, 60000), "main window");
+	}
+
+	public static frmMDIMain Main => CDrareVex.frmNMDIMain;
+
+	public T OnUi<T>(Func<T> f) => (T)Main.Invoke(f);
+
+	public void OnUi(Action a) => Main.Invoke(a);
+
+	// Runs a, which may open a modal dialog, without waiting for it.
+	public void Post(Action a) => Main.BeginInvoke(a);
+
+	public static bool WaitFor(Func<bool> cond, int ms = 20000)
+	{
+		var sw = Stopwatch.StartNew();
+		while (sw.ElapsedMilliseconds < ms)
+		{
+			if (cond()) return true;
+			Thread.Sleep(50);
+		}
+		return cond();
+	}
+
+	// Waits for a message box, answers it with its default button and returns its text.
+	public string AnswerMessageBox(int ms = 20000, bool blnYes = true)
+	{
+		string text = null;
+		WaitFor(() =>
+		{
+			text = OnUi(() =>
+			{
+				var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+				if (box == null) return null;
+				string all = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text }));
+				box.DialogResult = blnYes ? (box.AcceptButton?.DialogResult ?? DialogResult.OK) : DialogResult.Cancel;
+				if (blnYes && box.AcceptButton != null) box.AcceptButton.PerformClick(); else box.Close();
+				return all;
+			});
+			return text != null;
+		}, ms);
+		return text;
+	}
+
+	public void Dispose()
+	{
+	}
+
+	static string FindRoot()
+	{
+		var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+		while (dir != null && !File.Exists(Path.Combine(dir.FullName, "DrareVex.csproj"))) dir = dir.Parent;
+		return dir?.FullName;
+	}
+}
+
+[CollectionDefinition("Program")]
+public class ProgramCollection : ICollectionFixture<ProgramFixture> { }
+
+// A socat pty pair: the program's end is ComPath (set as the program's port), the far end is FarPath.
+public class PtyPair : IDisposable
+{
+	readonly Process socat;
+	public readonly string ComPath, FarPath;
+
+	public PtyPair()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "xmtr" + Guid.NewGuid().ToString("N").Substring(0, 8));
+		Directory.CreateDirectory(dir);
+		ComPath = Path.Combine(dir, "COM1");
+		FarPath = Path.Combine(dir, "XMTR");
+		socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={ComPath} pty,raw,echo=0,link={FarPath}") { UseShellExecute = false });
+		Assert.True(ProgramFixture.WaitFor(() => File.Exists(ComPath) && File.Exists(FarPath), 10000), "socat pty pair");
+		CDrareVex.gstrCommPortName = ComPath;
+	}
+
+	public virtual void Dispose()
+	{
+		new CComm().CloseCommPort();
+		try { socat.Kill(); socat.WaitForExit(5000); } catch (InvalidOperationException) { }
+	}
+}
+
+// The transmitter stand-in on the far end of a pty pair.
+public sealed class XmtrLink : PtyPair
+{
+	readonly Process standIn;
+	readonly StringBuilder transcript = new StringBuilder();
+
+	public XmtrLink(int address = 0)
+	{
+		string root = ProgramFixture.Root;
+		var psi = new ProcessStartInfo("mono", $"\"{root}/stubs/XmtrStandIn/bin/Debug/net48/XmtrStandIn.exe\" \"{FarPath}\" \"{root}/LinkData\" \"{root}/stubs/XmtrStandIn/initial.txt\" --address {address}")
+		{ UseShellExecute = false, RedirectStandardOutput = true };
+		psi.EnvironmentVariables.Remove("LD_PRELOAD");
+		standIn = Process.Start(psi);
+		standIn.OutputDataReceived += (s, e) => { lock (transcript) transcript.AppendLine(e.Data); };
+		standIn.BeginOutputReadLine();
+		Assert.True(ProgramFixture.WaitFor(() => Transcript.Contains("pty open"), 20000), "stand-in ready");
+	}
+
+	public string Transcript { get { lock (transcript) return transcript.ToString(); } }
+
+	public override void Dispose()
+	{
+		base.Dispose();
+		try { standIn.Kill(); standIn.WaitForExit(5000); } catch (InvalidOperationException) { }
+	}
+}

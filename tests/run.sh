@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds what the tests need (the pty library, the transmitter stand-in) and runs the tests under Xvfb.
+set -euo pipefail
+top=$(cd "$(dirname "$0")/.." && pwd)
+gcc -shared -fPIC -O2 -o "$top/stubs/ptyfix/libptyfix.so" "$top/stubs/ptyfix/ptyfix.c" -ldl
+dotnet build "$top/stubs/XmtrStandIn/XmtrStandIn.csproj" -nologo -v q
+LD_PRELOAD="$top/stubs/ptyfix/libptyfix.so" xvfb-run -a dotnet test "$top/tests/DrareVex.Tests" -nologo "$@"
