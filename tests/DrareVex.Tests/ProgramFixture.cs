@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using DrareVex;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // The program started as Main starts it, on its own UI thread; tests act on it through OnUi.
 public sealed class ProgramFixture : IDisposable
 {
@@ -15,6 +17,13 @@ public sealed class ProgramFixture : IDisposable
 
 	public ProgramFixture()
 	{
+		Start();
+	}
+
+	// Runs Main on a new UI thread and waits for its main window.
+	public void Start()
+	{
+		CDrareVex.frmNMDIMain = null;
 		var ui = new Thread(() => typeof(CDrareVex).Assembly.EntryPoint.Invoke(null, null));
 		ui.SetApartmentState(ApartmentState.STA);
 		ui.IsBackground = true;
@@ -52,7 +61,10 @@ public sealed class ProgramFixture : IDisposable
 			{
 				var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
 				if (box == null) return null;
-				string all = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text }));
+				// Mono's message box paints its text: read it from the form's string fields
+				var texts = box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(box));
+				string all = string.Join("|", texts.Concat(new[] { box.Text }));
 				box.DialogResult = blnYes ? (box.AcceptButton?.DialogResult ?? DialogResult.OK) : DialogResult.Cancel;
 				if (blnYes && box.AcceptButton != null) box.AcceptButton.PerformClick(); else box.Close();
 				return all;
@@ -60,6 +72,47 @@ public sealed class ProgramFixture : IDisposable
 			return text != null;
 		}, ms);
 		return text;
+	}
+
+	// Ends the running program's UI thread and starts Main again (it reads its settings file anew).
+	public void Restart()
+	{
+		var old = Main;
+		OnUi(() => Application.ExitThread());
+		WaitFor(() => old.IsDisposed || !old.IsHandleCreated, 10000);
+		Start();
+	}
+
+	// Clicks a menu item of the main window by its path of texts, e.g. ("File", "Connect").
+	public void ClickMenu(params string[] path)
+	{
+		Post(() =>
+		{
+			ToolStripItemCollection items = Main.MainMenuStrip.Items;
+			ToolStripMenuItem item = null;
+			foreach (string text in path)
+			{
+				item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+				items = item.DropDownItems;
+			}
+			item.PerformClick();
+		});
+	}
+
+	// Connects through File > Connect and waits for the connection.
+	public void Connect()
+	{
+		ClickMenu("File", "Connect");
+		Assert.True(WaitFor(() => OnUi(() => CForms.frmNFileConnect.Visible)), "connect dialog");
+		OnUi(() => CForms.frmNFileConnect.AcceptButton.PerformClick());
+		Assert.True(WaitFor(() => CDrareVex.gblnConnectFlg, 120000), "connected");
+		OnUi(() => CForms.frmNFileConnect.CloseForm(null, EventArgs.Empty));
+	}
+
+	// Disconnects (as File > Disconnect does) so that the next test starts afresh.
+	public void Disconnect()
+	{
+		OnUi(() => CForms.frmNFileDisconnect.Disconnect(null, EventArgs.Empty));
 	}
 
 	public void Dispose()

@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DrareVex;
+using Xunit;
+
+[Collection("Program")]
+public class StartTests
+{
+	readonly ProgramFixture app;
+	public StartTests(ProgramFixture app) { this.app = app; }
+
+	[Fact]
+	public void StartShowsTheMainWindowDisconnected()
+	{
+		Assert.True(app.OnUi(() => ProgramFixture.Main.IsMdiContainer));
+		Assert.StartsWith("ValvoMex EZ-Link", app.OnUi(() => ProgramFixture.Main.Text));
+		var file = app.OnUi(() => ProgramFixture.Main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "File"));
+		Assert.True(app.OnUi(() => file.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Connect").Enabled));
+		Assert.False(app.OnUi(() => file.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Disconnect").Enabled));
+		Assert.NotNull(CDrareVex.gaCFileInfoRx[0]);
+	}
+
+	[Fact]
+	public void NoAnswerEndsInRetryEnd()
+	{
+		using (var pty = new PtyPair())
+		{
+			app.ClickMenu("File", "Connect");
+			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNFileConnect.Visible)), "connect dialog");
+			app.OnUi(() => CForms.frmNFileConnect.AcceptButton.PerformClick());
+			string text = app.AnswerMessageBox(180000);
+			Assert.Contains("No response", text);
+			Assert.True(ProgramFixture.WaitFor(() => !CDrareVex.gblnCommPortOpen), "port closed");
+			Assert.False(CDrareVex.gblnConnectFlg);
+			Assert.False(app.OnUi(() => CForms.frmNFileConnect.Visible));
+		}
+	}
+}
+
+[Collection("Program")]
+public class ExitTests
+{
+	readonly ProgramFixture app;
+	public ExitTests(ProgramFixture app) { this.app = app; }
+
+	[Fact]
+	public void ExitAsksThenEndsTheProgram()
+	{
+		var main = ProgramFixture.Main;
+		app.ClickMenu("File", "Exit");
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNFileExit.Visible)), "exit dialog");
+		app.OnUi(() => CForms.frmNFileExit.CancelButton.PerformClick());
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !CForms.frmNFileExit.Visible)));
+		Assert.True(app.OnUi(() => main.Visible));
+
+		app.ClickMenu("File", "Exit");
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNFileExit.Visible)), "exit dialog");
+		app.OnUi(() => CForms.frmNFileExit.AcceptButton.PerformClick());
+		Assert.True(ProgramFixture.WaitFor(() => main.IsDisposed), "program ended");
+		app.Start();
+	}
+}
