@@ -10,7 +10,7 @@ using System.Text;
 
 namespace XmtrStandIn
 {
-    enum Fmt { UINT = 0, FLOAT = 1, ASCII = 2, PACKED = 3, SPEC = 4, INT = 5 }
+    enum Fmt { UINT = 0, FLOAT = 1, ASCII = 2, PACKED = 3, SPEC = 4, INT = 5, GROUP = 6 }
 
     class LinkRow
     {

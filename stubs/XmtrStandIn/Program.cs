@@ -196,8 +196,11 @@ namespace XmtrStandIn
             }
 
             int pos = 0;
+            bool txOn = true;
             foreach (LinkRow row in tx)
             {
+                if (row.Format == Fmt.GROUP) { txOn = selector == row.Index; continue; }   // request group for one selector
+                if (!txOn) continue;
                 int len = row.Format == Fmt.SPEC ? Math.Max(1, row.Len) : row.Len;
                 if (pos + len > data.Length) break;            // read request: no data beyond selectors
                 byte[] part = data.Skip(pos).Take(len).ToArray();

@@ -21,6 +21,28 @@ public class StartTests
 		Assert.NotNull(CDrareVex.gaCFileInfoRx[0]);
 	}
 
+	[Theory]
+	[InlineData(0)]
+	[InlineData(3)]
+	public void ConnectFindsTheTransmitterAtItsAddress(int address)
+	{
+		using (var link = new XmtrLink(address))
+		{
+			app.Connect();
+			try
+			{
+				Assert.Equal(address, Convert.ToInt32(CDrareVex.gobjParam[61]));
+				Assert.Equal(121, Convert.ToInt32(CDrareVex.gobjParam[3]));
+				Assert.Equal(654321, Convert.ToInt32(CDrareVex.gobjParam[10]));
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ProgramFixture.Main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Setup").Enabled)), "Setup menu enabled");
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+		}
+	}
+
 	[Fact]
 	public void NoAnswerEndsInRetryEnd()
 	{

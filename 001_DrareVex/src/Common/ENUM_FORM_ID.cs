@@ -6,10 +6,10 @@ namespace DrareVex
 	// ****************************************************************
 
 	//全キューをクリアするフォームID (RemoveCmdQue)
-	//通常フォームのID(0～104)と重ならない値とする
+	//切断 (frmFileDisconnect:2) は全キューをクリアする。他は通常フォームのID(0～104)と重ならない値とする
 	public enum ENUM_FORM_ID
 	{
-		FORM_MAIN_IMAGE = 105,
+		FORM_MAIN_IMAGE = 2,
 		FORM_POSITION_SETTING = 106,
 		FORM_CAL = 107
 	}

@@ -12,6 +12,7 @@ namespace DrareVex
         public const byte LINK_FMT_PACKED = 3;      //パックドASCII（6ビット）
         public const byte LINK_FMT_SPEC = 4;        //特殊データ（送信：キューの特殊データ / 受信：選択番号）
         public const byte LINK_FMT_INT = 5;         //符号付き整数（ビッグエンディアン）
+        public const byte LINK_FMT_GROUP = 6;       //送信：以降の行は特殊データ[0]がデータインデックスと一致する時のみ（データ無し）
 
         // *************************************************************************/
         // <summary>
@@ -24,12 +25,23 @@ namespace DrareVex
         {
             byte[] aubytData = new byte[64];
             byte ubytCnt = 0;
+            bool blnApply = true;
             CFileInfoTxRx objRow;
 
             for (ushort uintRow = 0; uintRow < CDrareVex.gaCFileInfoTx.Length && CDrareVex.gaCFileInfoTx[uintRow] != null; uintRow++)
             {
                 objRow = CDrareVex.gaCFileInfoTx[uintRow];
                 if (objRow.ubytCmdNo != ubytCommand)
+                {
+                    continue;
+                }
+                if (objRow.ubytDataFormat == LINK_FMT_GROUP)
+                {
+                    //選択番号（特殊データ[0]）毎の送信データ
+                    blnApply = aubytCmdQueSpecData[uintCmdQueFormID, aulngCmdQueCnt[uintCmdQueFormID], 0] == objRow.ulngDataIndex;
+                    continue;
+                }
+                if (!blnApply)
                 {
                     continue;
                 }

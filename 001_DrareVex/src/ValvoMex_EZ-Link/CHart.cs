@@ -702,6 +702,7 @@ namespace DrareVex
                             aulngCmdQueNum[uintCmdQueFormID] = 0;
                             ulngRetryCnt = 0;
                             objGeneral.DealCommRetryEnd();
+                            return;
                         }
 
                     }
@@ -722,6 +723,7 @@ namespace DrareVex
                             aulngCmdQueNum[uintCmdQueFormID] = 0;
                             ulngRetryCnt = 0;
                             objGeneral.DealCommRetryEnd();
+                            return;
                         }
                     }
                    CForms.frmNFileConnect.SearchPollingAddressDisplay();

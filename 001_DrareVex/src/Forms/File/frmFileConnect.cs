@@ -318,7 +318,7 @@ namespace DrareVex
 			{
 				objComm.CloseCommPort();
 			}
-			this.Visible = false;
+			this.Close();
 		}
 	}
 }
