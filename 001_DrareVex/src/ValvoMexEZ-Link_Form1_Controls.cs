@@ -1692,12 +1692,12 @@ namespace DrareVex
             bool returnValue;
             checked
             {
-                if (txtTarget.Tag != "ASCII" && !clsGeneral.IsNumeric(txtTarget.Text))
+                if (txtTarget.Tag != "ASCII" && !(txtTarget.Tag == "HEX" ? IsHexText(txtTarget.Text) : clsGeneral.IsNumeric(txtTarget.Text)))
                 {
                     txtTarget.Select();
                     blnRet = true;
                 }
-                else if (txtTarget.Tag != "ASCII" && txtTarget.Text.IndexOf("E") > 0)
+                else if (txtTarget.Tag != "ASCII" && txtTarget.Tag != "HEX" && txtTarget.Text.IndexOf("E") > 0)
                 {
                     strExponent = txtTarget.Text.Substring(txtTarget.Text.IndexOf("E") + 1);
                     decimal result;
@@ -1736,12 +1736,12 @@ namespace DrareVex
                         {
                             if (frmTarget.Controls[(int)num1].Controls[(int)num2].GetType().Name == "TextBox")
                             {
-                                if (frmTarget.Controls[(int)num1].Controls[(int)num2].Tag != "ASCII" && !clsGeneral.IsNumeric(frmTarget.Controls[(int)num1].Controls[(int)num2].Text))
+                                if (frmTarget.Controls[(int)num1].Controls[(int)num2].Tag != "ASCII" && !(frmTarget.Controls[(int)num1].Controls[(int)num2].Tag == "HEX" ? IsHexText(frmTarget.Controls[(int)num1].Controls[(int)num2].Text) : clsGeneral.IsNumeric(frmTarget.Controls[(int)num1].Controls[(int)num2].Text)))
                                 {
                                     frmTarget.Controls[(int)num1].Controls[(int)num2].Select();
                                     blnRet = true;
                                 }
-                                else if (frmTarget.Controls[(int)num1].Controls[(int)num2].Tag != "ASCII" && ((frmTarget.Controls[(int)num1].Controls[(int)num2].Text)).IndexOf("E") > 0)
+                                else if (frmTarget.Controls[(int)num1].Controls[(int)num2].Tag != "ASCII" && frmTarget.Controls[(int)num1].Controls[(int)num2].Tag != "HEX" && ((frmTarget.Controls[(int)num1].Controls[(int)num2].Text)).IndexOf("E") > 0)
                                 {
                                     strExponent = ((frmTarget.Controls[(int)num1].Controls[(int)num2].Text)).Substring(((frmTarget.Controls[(int)num1].Controls[(int)num2].Text)).IndexOf("E") + 1);
                                     decimal result;
@@ -1758,12 +1758,12 @@ namespace DrareVex
                     }
                     if (frmTarget.Controls[(int)num1].GetType().Name == "TextBox")
                     {
-                        if (frmTarget.Controls[(int)num1].Tag != "ASCII" && !clsGeneral.IsNumeric(frmTarget.Controls[(int)num1].Text))
+                        if (frmTarget.Controls[(int)num1].Tag != "ASCII" && !(frmTarget.Controls[(int)num1].Tag == "HEX" ? IsHexText(frmTarget.Controls[(int)num1].Text) : clsGeneral.IsNumeric(frmTarget.Controls[(int)num1].Text)))
                         {
                             frmTarget.Controls[(int)num1].Select();
                             blnRet = true;
                         }
-                        else if (frmTarget.Controls[(int)num1].Tag != "ASCII" && (frmTarget.Controls[(int)num1].Text).IndexOf("E") > 0)
+                        else if (frmTarget.Controls[(int)num1].Tag != "ASCII" && frmTarget.Controls[(int)num1].Tag != "HEX" && (frmTarget.Controls[(int)num1].Text).IndexOf("E") > 0)
                         {
                             strExponent = (frmTarget.Controls[(int)num1].Text).Substring((frmTarget.Controls[(int)num1].Text).IndexOf("E") + 1);
                             decimal result;
@@ -1780,6 +1780,12 @@ namespace DrareVex
                 bool returnValue = blnRet;
                 return returnValue;
             }
+        }
+        //16進数として解釈できる文字列か (Tag "HEX" のテキストボックス)
+        private bool IsHexText(string strValue)
+        {
+            int intValue;
+            return int.TryParse(strValue, System.Globalization.NumberStyles.AllowHexSpecifier, null, out intValue);
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ExistsInvalidSelIndex(ComboBox cboTarget)

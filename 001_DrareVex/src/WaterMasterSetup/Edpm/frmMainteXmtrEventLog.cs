@@ -318,7 +318,7 @@ namespace DrareVex {
             text = "ChangeLog";
             str2 = "Log File (*.csv)|*.csv";
             string str3 = ((((((((("Date" + ",") + "Time") + ",") + "Parameter") + ",") + "Previous Value") + ",") + "Current Value") + "\r\n");
-            for (uint i = 0; i < this.uintLogNum; i++) {
+            for (uint i = 0; i < this.listView1.Items.Count; i++) {
                 str3 = ((((((((str3 + this.astrWriteFileTime[i] + ",") + this.astrWriteFileName[i]) + ",") + this.astrWriteFileBefore[i]) + ",") + this.astrWriteFileAfter[i]) + "\r\n"));
             }
             cio.SaveDataFile(text, str2, str3);

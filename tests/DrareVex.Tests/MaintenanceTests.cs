@@ -1,0 +1,309 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrareVex;
+using Xunit;
+
+[Collection("Program")]
+public class MaintenanceTests
+{
+	readonly ProgramFixture app;
+	public MaintenanceTests(ProgramFixture app) { this.app = app; }
+
+	// A control of a form by its field name.
+	static T Ctl<T>(Form frm, string name) where T : Control =>
+		(T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(frm);
+
+	string Text(Form frm, string name) => app.OnUi(() => Ctl<Control>(frm, name).Text);
+
+	void Click(Form frm, string name) => app.Post(() => Ctl<Button>(frm, name).PerformClick());
+
+	// Opens a Maintenance menu item and waits until the form is visible and its controls are enabled again.
+	void Open(Form frm, params string[] path)
+	{
+		app.ClickMenu(new[] { "Maintenance" }.Concat(path).ToArray());
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => frm.Visible)), frm.Name + " visible");
+		WaitIdle(frm);
+	}
+
+	void WaitIdle(Form frm) =>
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => frm.Cursor == Cursors.Default)), frm.Name + " idle");
+
+	// Runs one job against the stand-in: connects, runs, disconnects (which closes the form).
+	void WithLink(Action<XmtrLink> job)
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				job(link);
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+		}
+	}
+
+	// Answers Mono's save dialog with a file name.
+	void AnswerSaveDialog(string file)
+	{
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() =>
+		{
+			var dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && AllControls(f).OfType<ComboBox>().Any() && f.Text.Contains("Save"));
+			if (dlg == null) return false;
+			AllControls(dlg).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+			dlg.AcceptButton.PerformClick();
+			return true;
+		})), "save dialog");
+	}
+
+	static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) =>
+		c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+
+	[Fact]
+	public void EventLogShowsTheEntryAndClearsTheLog()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteXmtrErrorLog;
+			Open(frm, "Transmitter", "Event Log");
+			var row = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+			Assert.Equal(new[] { "12/08/25 09:41:07 Error - Sensor" }, row);
+			Click(frm, "btnClear");
+			Assert.Contains("Press OK to clear log.", app.AnswerMessageBox());
+			Assert.Contains("Clear log is completed.", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.Contains("write [1841] = 01", link.Transcript);
+			Assert.Equal(1, app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Count));
+		});
+	}
+
+	[Fact]
+	public void UserChangeLogShowsTheEntry()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteXmtrEventLog;
+			Open(frm, "Transmitter", "User Change Log");
+			var row = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+			Assert.Equal(new[] { "12/09/25|14:05:33|Mass Flow Rate Unit|kg/min|kg/h" }, row);
+
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ChangeLog" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".csv");
+			Click(frm, "btnSave");
+			AnswerSaveDialog(file);
+			Assert.True(ProgramFixture.WaitFor(() => System.IO.File.Exists(file)), "log saved");
+			Assert.Equal("Date,Time,Parameter,Previous Value,Current Value\r\n12/09/25,14:05:33,Mass Flow Rate Unit,kg/min,kg/h\r\n", System.IO.File.ReadAllText(file));
+			System.IO.File.Delete(file);
+		});
+	}
+
+	[Fact]
+	public void TemperatureLogShowsTheEntryAndRestartsLogging()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteXmtrTempLog;
+			Open(frm, "Transmitter", "Transmitter Temperature Log");
+			var row = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+			Assert.Equal(new[] { "12/08/25 00:00 41.5 18.2" }, row);
+			Click(frm, "btnClear");
+			Assert.Contains("restart logging transmitter temperature", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.Contains("write [1971] = 01", link.Transcript);
+		});
+	}
+
+	[Fact]
+	public void TransmitterTemperatureShowsPresentMaximumMinimum()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteXmtrTemp;
+			Open(frm, "Transmitter", "Transmitter Temperature");
+			Assert.Equal("36.4", Text(frm, "lblPresent"));
+			Assert.Equal("52.3", Text(frm, "lblMax"));
+			Assert.Equal("-4.8", Text(frm, "lblMin"));
+		});
+	}
+
+	[Fact]
+	public void DeviceTimeAndDateWritesAndChecksItsEntry()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteXmtrHistory;
+			Open(frm, "Transmitter", "Device Time and Date");
+			Assert.Equal("09", Text(frm, "txtTimeHr"));
+			Assert.Equal("15234", Text(frm, "lblOperatingTime"));
+			app.OnUi(() => Ctl<TextBox>(frm, "txtTimeHr").Text = "11");
+			Click(frm, "btnOK");
+			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
+			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.Contains("write [2364] = 0B", link.Transcript);
+			Assert.Equal("11", Text(frm, "txtTimeHr"));
+
+			app.OnUi(() => Ctl<TextBox>(frm, "txtTimeHr").Text = "25");
+			Click(frm, "btnOK");
+			Assert.Contains("Setting parameter error.", app.AnswerMessageBox());
+		});
+	}
+
+	[Fact]
+	public void RebootDeviceSendsCommand42()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteDeviceReset;
+			Open(frm, "Reboot Device");
+			Click(frm, "btnOK");
+			Assert.Contains("Press OK to reboot device.", app.AnswerMessageBox());
+			Assert.Contains("Reboot Device is completed.", app.AnswerMessageBox());
+			Assert.Contains("RX cmd=42 ", link.Transcript);
+		});
+	}
+
+	[Fact]
+	public void MasterResetSendsTheChosenKind()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteMasterReset;
+			Open(frm, "Master Reset");
+			app.OnUi(() => Ctl<RadioButton>(frm, "rdoFactoryReset").Checked = true);
+			Click(frm, "btnOK");
+			Assert.Contains("Master reset (Factory settings).", app.AnswerMessageBox());
+			Assert.Contains("Master reset (Factory settings) is completed.", app.AnswerMessageBox());
+			Assert.Contains("write [2091] = 02", link.Transcript);
+		});
+	}
+
+	[Fact]
+	public void SetPasswordWritesAndRejectsAnEmptyEntry()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteSetPassword;
+			Open(frm, "Set Password");
+			Assert.Equal("0000", Text(frm, "txtPasswordMaster"));
+			app.OnUi(() => Ctl<TextBox>(frm, "txtPasswordMaster").Text = "1234");
+			Click(frm, "btnOK");
+			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
+			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.Contains("write [2383] = 04 D2", link.Transcript);
+			Assert.Equal("1234", Text(frm, "txtPasswordMaster"));
+
+			app.OnUi(() => Ctl<TextBox>(frm, "txtPasswordMaster").Text = "");
+			Click(frm, "btnOK");
+			Assert.Contains("Setting parameter error.", app.AnswerMessageBox());
+		});
+	}
+
+	[Fact]
+	public void ConfigurationChangeCounterShowsAndResets()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteConfigChangeCnt;
+			Open(frm, "Configuration Change Counter");
+			Assert.Equal(Convert.ToString(CDrareVex.gobjParam[13]), Text(frm, "lblConfigChangeCnt"));
+			Click(frm, "btnOK");
+			Assert.Contains("reset the configuration change bit", app.AnswerMessageBox());
+			Assert.Contains("configuration change bit reset is completed", app.AnswerMessageBox());
+			Assert.Contains("RX cmd=38 ", link.Transcript);
+		});
+	}
+
+	[Fact]
+	public void SimulatedOutputsWritesTheMassFlowAndReadsItBack()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteTestMainte;
+			Open(frm, "Simulated Outputs");
+			Assert.Equal("1250.000", Text(frm, "txtMassInput"));
+			Assert.Equal("0.9982", Text(frm, "txtDensInput"));
+			Assert.Equal("kg/h", Text(frm, "lblMassInputUnit"));
+			app.OnUi(() => Ctl<TextBox>(frm, "txtMassInput").Text = "1500");
+			Click(frm, "btnOK");
+			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
+			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.Contains("write [1943] = 44 BB 80 00 (read back as [1933])", link.Transcript);
+			Assert.Equal("1500.000", Text(frm, "txtMassInput"));
+
+			app.OnUi(() => Ctl<TextBox>(frm, "txtMassInput").Text = "");
+			Click(frm, "btnOK");
+			Assert.Contains("Setting parameter error.", app.AnswerMessageBox());
+		});
+	}
+
+	[Fact]
+	public void SimulatedOutputs2WritesThePhaseDifferenceAndReadsItBack()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteTestMainte4Service;
+			Open(frm, "Simulated Outputs 2");
+			Assert.Equal("12.3456", Text(frm, "_txtPhaseDiffInput"));
+			Assert.Equal("183.250", Text(frm, "_txtDriveFreqInput"));
+			app.OnUi(() => Ctl<TextBox>(frm, "_txtPhaseDiffInput").Text = "2.5");
+			Click(frm, "_btnOK");
+			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
+			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.Contains("write [1912] = 40 20 00 00", link.Transcript);
+			Assert.Equal("2.5000", Text(frm, "_txtPhaseDiffInput"));
+		});
+	}
+
+	[Fact]
+	public void MaintenanceModeEntersShowsTheDspValuesAndLeaves()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteDSPMainteMode;
+			app.ClickMenu("Maintenance", "Miantenance DSP", "Maintenance Mode");
+			Assert.Contains("Press OK to switch to DSP maintenance mode.", app.AnswerMessageBox());
+			WaitIdle(frm);
+			Assert.True(ProgramFixture.WaitFor(() => Text(frm, "lblADch11") != ""), "DSP values");
+			Assert.Equal("142.350", Text(frm, "lblResist0"));
+			Assert.Contains("write [2401] = 01", link.Transcript);
+			Click(frm, "btnCancel");
+			Assert.Contains("Switching to DSP normal mode is completed.", app.AnswerMessageBox());
+			Assert.True(ProgramFixture.WaitFor(() => link.Transcript.Contains("write [2401] = 00")), "normal mode");
+			Assert.False(app.OnUi(() => frm.Visible));
+		});
+	}
+
+	[Fact]
+	public void EepromTestWritesFourBlocksAndReadsThemBack()
+	{
+		WithLink(link =>
+		{
+			var frm = CForms.frmNMainteEEPROMTest;
+			Open(frm, "EEPROM Test");
+			app.OnUi(() => Ctl<RadioButton>(frm, "rdbWrite").PerformClick());
+			app.OnUi(() => { foreach (int i in new[] { 0, 16, 32, 48 }) Ctl<TextBox>(frm, $"txtWriteData{i:00}").Text = "12"; });
+			Click(frm, "btnOK");
+			Assert.Contains("Press OK to start of EEPROM R/W test.", app.AnswerMessageBox());
+			Assert.Contains("EEPROM R/W test is completed.", app.AnswerMessageBox());
+			Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(link.Transcript, @"write \[5003\] = 12").Count);
+
+			app.OnUi(() => Ctl<RadioButton>(frm, "rdbRead").PerformClick());
+			Click(frm, "btnOK");
+			Assert.Contains("Press OK to start of EEPROM R/W test.", app.AnswerMessageBox());
+			Assert.Contains("EEPROM R/W test is completed.", app.AnswerMessageBox());
+			Assert.Equal("12", Text(frm, "lblReadData00"));
+			Assert.Equal("0030", Text(frm, "lblReadAddress3"));
+
+			app.OnUi(() => Ctl<TextBox>(frm, "txtReadAddress").Text = "");
+			Click(frm, "btnOK");
+			Assert.Contains("Setting parameter error.", app.AnswerMessageBox());
+		});
+	}
+}
