@@ -420,6 +420,10 @@ namespace DrareVex
 			{
 				CForms.frmNMainteXmtrTemp.CloseForm(sender, e);
 			}
+			if (CForms.frmNMainteXmtrHistory.Visible)
+			{
+				CForms.frmNMainteXmtrHistory.CloseForm(sender, e);
+			}
 			if (CForms.frmNMainteTestMainte.Visible)
 			{
 				CForms.frmNMainteTestMainte.CloseForm(sender, e);

@@ -27,6 +27,9 @@ public class MaintenanceTests
 		WaitIdle(frm);
 	}
 
+	// Waits until the stand-in's transcript shows the text (its output arrives a little after its reply).
+	static bool Sent(XmtrLink link, string strText) => ProgramFixture.WaitFor(() => link.Transcript.Contains(strText), 5000);
+
 	void WaitIdle(Form frm) =>
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => frm.Cursor == Cursors.Default)), frm.Name + " idle");
 
@@ -45,6 +48,7 @@ public class MaintenanceTests
 				app.Disconnect();
 			}
 		}
+		Assert.DoesNotContain(app.OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Name.StartsWith("frmMainte")).Select(f => f.Name).ToArray()), n => true);
 	}
 
 	// Answers Mono's save dialog with a file name.
@@ -76,7 +80,7 @@ public class MaintenanceTests
 			Assert.Contains("Press OK to clear log.", app.AnswerMessageBox());
 			Assert.Contains("Clear log is completed.", app.AnswerMessageBox());
 			WaitIdle(frm);
-			Assert.Contains("write [1841] = 01", link.Transcript);
+			Assert.True(Sent(link, "write [1841] = 01"), "write [1841] = 01");
 			Assert.Equal(1, app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Count));
 		});
 	}
@@ -112,7 +116,7 @@ public class MaintenanceTests
 			Click(frm, "btnClear");
 			Assert.Contains("restart logging transmitter temperature", app.AnswerMessageBox());
 			WaitIdle(frm);
-			Assert.Contains("write [1971] = 01", link.Transcript);
+			Assert.True(Sent(link, "write [1971] = 01"), "write [1971] = 01");
 		});
 	}
 
@@ -138,12 +142,15 @@ public class MaintenanceTests
 			Open(frm, "Transmitter", "Device Time and Date");
 			Assert.Equal("09", Text(frm, "txtTimeHr"));
 			Assert.Equal("15234", Text(frm, "lblOperatingTime"));
+			// the form polls the clock while a button has the focus: editing stops it
+			app.OnUi(() => Ctl<TextBox>(frm, "txtTimeHr").Focus());
+			System.Threading.Thread.Sleep(500);
 			app.OnUi(() => Ctl<TextBox>(frm, "txtTimeHr").Text = "11");
 			Click(frm, "btnOK");
 			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
 			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
 			WaitIdle(frm);
-			Assert.Contains("write [2364] = 0B", link.Transcript);
+			Assert.True(Sent(link, "write [2364] = 0B"), "write [2364] = 0B");
 			Assert.Equal("11", Text(frm, "txtTimeHr"));
 
 			app.OnUi(() => Ctl<TextBox>(frm, "txtTimeHr").Text = "25");
@@ -162,7 +169,7 @@ public class MaintenanceTests
 			Click(frm, "btnOK");
 			Assert.Contains("Press OK to reboot device.", app.AnswerMessageBox());
 			Assert.Contains("Reboot Device is completed.", app.AnswerMessageBox());
-			Assert.Contains("RX cmd=42 ", link.Transcript);
+			Assert.True(Sent(link, "RX cmd=42 "), "RX cmd=42 ");
 		});
 	}
 
@@ -177,7 +184,7 @@ public class MaintenanceTests
 			Click(frm, "btnOK");
 			Assert.Contains("Master reset (Factory settings).", app.AnswerMessageBox());
 			Assert.Contains("Master reset (Factory settings) is completed.", app.AnswerMessageBox());
-			Assert.Contains("write [2091] = 02", link.Transcript);
+			Assert.True(Sent(link, "write [2091] = 02"), "write [2091] = 02");
 		});
 	}
 
@@ -194,7 +201,7 @@ public class MaintenanceTests
 			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
 			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
 			WaitIdle(frm);
-			Assert.Contains("write [2383] = 04 D2", link.Transcript);
+			Assert.True(Sent(link, "write [2383] = 04 D2"), "write [2383] = 04 D2");
 			Assert.Equal("1234", Text(frm, "txtPasswordMaster"));
 
 			app.OnUi(() => Ctl<TextBox>(frm, "txtPasswordMaster").Text = "");
@@ -214,7 +221,8 @@ public class MaintenanceTests
 			Click(frm, "btnOK");
 			Assert.Contains("reset the configuration change bit", app.AnswerMessageBox());
 			Assert.Contains("configuration change bit reset is completed", app.AnswerMessageBox());
-			Assert.Contains("RX cmd=38 ", link.Transcript);
+			Assert.True(Sent(link, "RX cmd=38 "), "RX cmd=38 ");
+			Assert.True(Sent(link, "write [13] = "), "write [13] = ");
 		});
 	}
 
@@ -233,7 +241,7 @@ public class MaintenanceTests
 			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
 			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
 			WaitIdle(frm);
-			Assert.Contains("write [1943] = 44 BB 80 00 (read back as [1933])", link.Transcript);
+			Assert.True(Sent(link, "write [1943] = 44 BB 80 00 (read back as [1933])"), "write [1943] = 44 BB 80 00 (read back as [1933])");
 			Assert.Equal("1500.000", Text(frm, "txtMassInput"));
 
 			app.OnUi(() => Ctl<TextBox>(frm, "txtMassInput").Text = "");
@@ -256,7 +264,7 @@ public class MaintenanceTests
 			Assert.Contains("Press OK to apply", app.AnswerMessageBox());
 			Assert.Contains("Configuration is updated.", app.AnswerMessageBox());
 			WaitIdle(frm);
-			Assert.Contains("write [1912] = 40 20 00 00", link.Transcript);
+			Assert.True(Sent(link, "write [1912] = 40 20 00 00"), "write [1912] = 40 20 00 00");
 			Assert.Equal("2.5000", Text(frm, "_txtPhaseDiffInput"));
 		});
 	}
@@ -272,7 +280,7 @@ public class MaintenanceTests
 			WaitIdle(frm);
 			Assert.True(ProgramFixture.WaitFor(() => Text(frm, "lblADch11") != ""), "DSP values");
 			Assert.Equal("142.350", Text(frm, "lblResist0"));
-			Assert.Contains("write [2401] = 01", link.Transcript);
+			Assert.True(Sent(link, "write [2401] = 01"), "write [2401] = 01");
 			Click(frm, "btnCancel");
 			Assert.Contains("Switching to DSP normal mode is completed.", app.AnswerMessageBox());
 			Assert.True(ProgramFixture.WaitFor(() => link.Transcript.Contains("write [2401] = 00")), "normal mode");
@@ -292,7 +300,7 @@ public class MaintenanceTests
 			Click(frm, "btnOK");
 			Assert.Contains("Press OK to start of EEPROM R/W test.", app.AnswerMessageBox());
 			Assert.Contains("EEPROM R/W test is completed.", app.AnswerMessageBox());
-			Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(link.Transcript, @"write \[5003\] = 12").Count);
+			Assert.True(ProgramFixture.WaitFor(() => System.Text.RegularExpressions.Regex.Matches(link.Transcript, @"write \[5003\] = 12").Count == 4, 5000), "four blocks written");
 
 			app.OnUi(() => Ctl<RadioButton>(frm, "rdbRead").PerformClick());
 			Click(frm, "btnOK");
@@ -305,5 +313,22 @@ public class MaintenanceTests
 			Click(frm, "btnOK");
 			Assert.Contains("Setting parameter error.", app.AnswerMessageBox());
 		});
+	}
+
+	// A reply with an error response code (here 7, write protect) ends the new forms' exchanges with the response-code message.
+	[Theory]
+	[InlineData("frmNMainteXmtrErrorLog", 178)]
+	[InlineData("frmNMainteXmtrTempLog", 185)]
+	[InlineData("frmNMainteXmtrTemp", 208)]
+	[InlineData("frmNMainteDeviceReset", 42)]
+	[InlineData("frmNMainteMasterReset", 209)]
+	public void AnErrorResponseCodeShowsItsMessageAndEnablesTheForm(string strForm, byte ubytCmdNo)
+	{
+		var frm = (Form)typeof(CForms).GetField(strForm).GetValue(null);
+		var recv = frm.GetType().GetMethod("ReceiveData", BindingFlags.NonPublic | BindingFlags.Instance);
+		app.OnUi(() => { frm.Cursor = Cursors.WaitCursor; new CControls().EnableControls(frm, false); });
+		app.Post(() => recv.Invoke(frm, new object[] { (byte)0, ubytCmdNo, (byte)7 }));
+		Assert.Contains("In write-protect mode.", app.AnswerMessageBox());
+		Assert.True(app.OnUi(() => frm.Cursor == Cursors.Default && Ctl<Button>(frm, "btnCancel").Enabled));
 	}
 }
