@@ -218,14 +218,34 @@ namespace XmtrStandIn
                 pos += len;
             }
 
-            var body = new List<byte>();
+            var parts = new List<byte[]>();
             foreach (var e in layout)
             {
                 LinkRow row = e.Value;
-                if (row.Format == Fmt.SPEC) body.AddRange(Codec.UIntBytes((ulong)row.Index, Math.Max(1, row.Len)));
-                else body.AddRange(Codec.Fit(store.TryGetValue(row.Index, out var b) ? b : null, row.Len, row.Format));
+                if (row.Format == Fmt.SPEC) parts.Add(Codec.UIntBytes((ulong)row.Index, Math.Max(1, row.Len)));
+                else parts.Add(Codec.Fit(store.TryGetValue(row.Index, out var b) ? b : null, row.Len, row.Format));
             }
-            return body;
+            BySlotCode(tx, data, layout, parts);
+            return parts.SelectMany(x => x).ToList();
+        }
+
+        // A request of several slot codes (e.g. command 9) whose reply has no selector rows: after one leading
+        // row the reply holds one equal group of rows per slot, led by the slot's code. Each slot answers with
+        // the stored group whose code is the code asked (the store keeps the groups as the initial values lay
+        // them out), so a variable is read under its own code whatever slot asks for it.
+        static void BySlotCode(List<LinkRow> tx, byte[] data, List<KeyValuePair<int, LinkRow>> layout, List<byte[]> parts)
+        {
+            int n = tx.TakeWhile(r => r.Format == Fmt.SPEC).Count();
+            int per = n > 1 ? (parts.Count - 1) / n : 0;
+            if (per < 2 || data.Length < n || layout.Any(e => e.Value.Format == Fmt.SPEC)) return;
+            var stored = parts.ToArray();
+            for (int k = 0; k < n; k++)
+                for (int g = 0; g < n; g++)
+                    if (Codec.ToUInt(stored[1 + g * per]) == data[k])
+                    {
+                        for (int r = 0; r < per; r++) parts[1 + k * per + r] = stored[1 + g * per + r];
+                        break;
+                    }
         }
     }
 }

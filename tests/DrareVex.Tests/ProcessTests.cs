@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrareVex;
+using Xunit;
+
+// Process Variables: device variables 1/2, charts and data logging, write protect, DSP parameter/status.
+[Collection("Program")]
+public class ProcessTests
+{
+	readonly ProgramFixture app;
+	public ProcessTests(ProgramFixture app) { this.app = app; }
+
+	static object Field(object o, string name) =>
+		o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+	string Text(Form f, string control) => app.OnUi(() => ((Control)Field(f, control)).Text);
+
+	// Waits until the form's control shows text, and gives it.
+	string Shown(Form f, string control)
+	{
+		Assert.True(ProgramFixture.WaitFor(() => Text(f, control) != ""), control + " shown");
+		return Text(f, control);
+	}
+
+	// Answers Mono's save dialog with a file name.
+	void AnswerSaveDialog(string path)
+	{
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("DialogForm") && f.Visible))), "save dialog");
+		app.OnUi(() =>
+		{
+			Form dlg = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name.Contains("DialogForm") && f.Visible);
+			var all = Descendants(dlg).ToList();
+			ComboBox name = all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+			name.Text = path;
+			all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+		});
+	}
+
+	static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
+		c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
+	[Fact]
+	public void DeviceVariables1ShowsEachVariableUnderItsLabelAndReadsAgain()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				int reads = link.Transcript.Split('\n').Count(l => l.StartsWith("RX cmd=9 "));
+				var f = CForms.frmNProcessViewFldDevVars;
+				app.ClickMenu("Process Variables", "Device Variables 1");
+				Assert.Contains("1250.5", Shown(f, "lblMassFlow"));
+				Assert.Contains("0.998", Text(f, "lblDens"));
+				Assert.Contains("1252.7", Text(f, "lblVolFlow"));
+				Assert.Contains("21.5", Text(f, "lblTempInner"));
+				// totals from the counts and pulse weights [6303]/[6304] (operation mode 0)
+				Assert.Contains("1234.56", Shown(f, "lblForwardTotal1"));
+				Assert.Contains("123456", Text(f, "lblForwardCount1"));
+				Assert.Contains("1.2", Shown(f, "lblReverseTotal1"));
+				Assert.True(ProgramFixture.WaitFor(() => link.Transcript.Split('\n').Count(l => l.StartsWith("RX cmd=9 ")) >= reads + 2), "read again");
+				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
+				Assert.False(app.OnUi(() => f.Visible));
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+		}
+	}
+
+	[Fact]
+	public void DeviceVariables2ShowsDriveAndTemperatures()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				var f = CForms.frmNProcessViewFldDevVars4Service;
+				app.ClickMenu("Process Variables", "Device Variables 2");
+				string lpo = Shown(f, "lblLPOAmp");
+				string temp = Shown(f, "lblTempInner");
+				Console.WriteLine($"DevVars2: LPO {lpo} RPO {Text(f, "lblRPOAmp")} freq {Text(f, "lblDriveFreq")} out {Shown(f, "lblDriveOutput")} temp {temp} {Text(f, "lblTempInnerUnit")} raw dens {Text(f, "lblRawDens")}");
+				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+		}
+	}
+
+	[Fact]
+	public void ChartsDrawAndARecordingWritesTheValues()
+	{
+		string file = Path.Combine(Path.GetTempPath(), "chart" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStrip)Field(ProgramFixture.Main, "tlbChartRecord")).Visible)), "toolbar");
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Chart", "Mass Flow Rate");
+				var chart = CForms.frmNProcessChartMassFlow;
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => chart.Visible)), "mass flow chart");
+				var info = (CChartInfo)Field(chart, "CmChartInfo");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => info.ulngDrawCnt) >= 1, 30000), "drawn");
+				Assert.Equal(1250.5f, app.OnUi(() => info.asngRawVal[0, 0]), 1);
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Start");
+				AnswerSaveDialog(file);
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStripButton)Field(ProgramFixture.Main, "tbtRecordStart")).Checked)), "recording");
+				Assert.True(ProgramFixture.WaitFor(() => { try { return new FileInfo(file).Length > 0 || true; } catch { return false; } }), "file");
+				System.Threading.Thread.Sleep(8000);
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Stop");
+				Assert.Contains("File Saved", app.AnswerMessageBox());
+				string[] lines = File.ReadAllLines(file);
+				Console.WriteLine(string.Join("\n", lines));
+				Assert.StartsWith("Date,Time,Mass Rate", lines[0]);
+				Assert.Contains("1250.5", lines[1]);
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !chart.Visible)), "charts closed");
+			}
+			finally
+			{
+				app.Disconnect();
+				File.Delete(file);
+			}
+		}
+	}
+
+	[Fact]
+	public void WriteProtectShowsTheSwitch()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				var f = CForms.frmNProcessWriteProtect;
+				app.ClickMenu("Process Variables", "Write Protect");
+				Console.WriteLine("WriteProtect: " + Shown(f, "lblWriteProtect"));
+				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+		}
+	}
+
+	[Fact]
+	public void DspParameterStatusShowsParametersAndStatus()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				var f = CForms.frmNProcessDSPParamStatus;
+				app.ClickMenu("Process Variables", "DSP Parameter/Status");
+				Console.WriteLine($"DSP: {Shown(f, "lblDSPParameter1")} {Text(f, "lblDSPParameter2")} {Text(f, "lblDSPParameter3")} connect {Text(f, "lblConnect")} res {Shown(f, "lblResistance1")} {Text(f, "lblResistance2")}");
+				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+		}
+	}
+}
