@@ -128,7 +128,102 @@ public class ProcessTests
 			finally
 			{
 				app.Disconnect();
+				ResetChartRecord();
 				File.Delete(file);
+			}
+		}
+	}
+
+	[Fact]
+	public void ChartAndRecording2DrawsThePickoffsAndRecords()
+	{
+		string file = Path.Combine(Path.GetTempPath(), "chart" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				app.ClickMenu("Process Variables", "Chart and Recording 2", "Active");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStrip)Field(ProgramFixture.Main, "tlbChartRecord4Service")).Visible)), "toolbar");
+				app.ClickMenu("Process Variables", "Chart and Recording 2", "Chart", "LPO and RPO");
+				var chart = CForms.frmNProcessChart4SAmp;
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => chart.Visible)), "pickoff chart");
+				app.ClickMenu("Process Variables", "Chart and Recording 2", "Recording", "Start");
+				AnswerSaveDialog(file);
+				var info = (CChartInfo)Field(chart, "CmChartInfo");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => info.ulngDrawCnt) >= 3, 30000), "drawn");
+				Console.WriteLine($"4SAmp: {app.OnUi(() => string.Join(" ", Enumerable.Range(0, 4).Select(i => info.asngRawVal[0, i] + "/" + info.asngRawVal[1, i])))} drawn {app.OnUi(() => info.ulngDrawCnt)}");
+				Assert.Equal(0.2513f, app.OnUi(() => info.asngRawVal[0, info.ulngDrawCnt - 1]), 3);
+				Assert.Equal(0.2498f, app.OnUi(() => info.asngRawVal[1, info.ulngDrawCnt - 1]), 3);
+				app.ClickMenu("Process Variables", "Chart and Recording 2", "Recording", "Stop");
+				Assert.Contains("File Saved", app.AnswerMessageBox());
+				string[] lines = File.ReadAllLines(file);
+				Console.WriteLine(string.Join("\n", lines));
+				Assert.Contains("0.2513,0.2498,142.350,2.315,0.8425", lines.Last());
+				app.ClickMenu("Process Variables", "Chart and Recording 2", "Active");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !chart.Visible)), "charts closed");
+			}
+			finally
+			{
+				app.Disconnect();
+				ResetChartRecord();
+				File.Delete(file);
+			}
+		}
+	}
+
+	// Leaves the chart record form as at start (its timer and interval outlive a disconnect).
+	void ResetChartRecord()
+	{
+		app.OnUi(() =>
+		{
+			var tmr = (Timer)Field(CForms.frmNProcessChartRecord, "tmrChartRecord");
+			tmr.Enabled = false;
+			tmr.Interval = 3000;
+			CDrareVex.gbytChartIntervalTime = 3;
+		});
+	}
+
+	// Sets the logging interval through its dialog (a trackbar position 0-8).
+	void SetInterval(int position)
+	{
+		var f = CForms.frmNProcessChartRecord;
+		app.ClickMenu("Process Variables", "Charts and Data Logging", "Logging Interval");
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => f.Visible)), "interval dialog");
+		app.OnUi(() => { ((TrackBar)Field(f, "tcbInterval")).Value = position; ((Button)Field(f, "btnOK")).PerformClick(); });
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !f.Visible)), "interval set");
+	}
+
+	[Fact]
+	public void OneSecondIntervalReadsOnlyMassFlowAndDriveAndDisablesTheOtherCharts()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Chart", "Density");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNProcessChartDens.Visible)), "density chart");
+				SetInterval(0);
+				Assert.Equal("1 Seconds", Text(CForms.frmNProcessChartRecord, "lblInterval"));
+				Assert.False(app.OnUi(() => CForms.frmNProcessChartDens.Visible));
+				Assert.False(app.OnUi(() => ((ToolStripMenuItem)Field(ProgramFixture.Main, "mnuProcessChartDens")).Enabled));
+				Assert.False(app.OnUi(() => ((ToolStripButton)Field(ProgramFixture.Main, "tbtChartVolFlow")).Enabled));
+				int n = link.Transcript.Length;
+				System.Threading.Thread.Sleep(4000);
+				string later = link.Transcript.Substring(n);
+				Assert.Contains("data=[00 06 04 0A]", later);
+				Assert.DoesNotContain("data=[01 02 03 09]", later);
+				SetInterval(2);
+				Assert.True(app.OnUi(() => ((ToolStripMenuItem)Field(ProgramFixture.Main, "mnuProcessChartDens")).Enabled));
+				Assert.True(app.OnUi(() => ((ToolStripButton)Field(ProgramFixture.Main, "tbtChartVolFlow")).Enabled));
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+			}
+			finally
+			{
+				app.Disconnect();
+				ResetChartRecord();
 			}
 		}
 	}

@@ -810,6 +810,10 @@ namespace DrareVex
 				case 1://Service
 
 					CForms.frmNProcessChartTemp.CloseForm();
+					CForms.frmNProcessChart4SAmp.CloseForm();
+					CForms.frmNProcessChart4SDriveFreq.CloseForm();
+					CForms.frmNProcessChart4SDriveOutput.CloseForm();
+					CForms.frmNProcessChart4SPhaseDiff.CloseForm();
 
 					break;
 			}
