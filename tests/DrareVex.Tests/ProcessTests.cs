@@ -228,6 +228,100 @@ public class ProcessTests
 		}
 	}
 
+	// Records a few lines with the standard set and gives them.
+	string[] Record(string file)
+	{
+		app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Start");
+		AnswerSaveDialog(file);
+		System.Threading.Thread.Sleep(7000);
+		app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Stop");
+		Assert.Contains("File Saved", app.AnswerMessageBox());
+		return File.ReadAllLines(file);
+	}
+
+	[Theory]
+	[InlineData(0, "N/A")]          // CN series: no body temperature
+	[InlineData(2, "23.90")]        // VR series: body temperature [3355]
+	public void BodyTemperatureIsRecordedAndOfferedOnlyForSTAndVRSensors(int sensorType, string body)
+	{
+		string file = Path.Combine(Path.GetTempPath(), "chart" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				CDrareVex.gobjParam[1501] = (byte)sensorType;
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				string[] lines = Record(file);
+				Assert.Equal(body, lines.Last().Split(',')[10]);
+				var f = CForms.frmNProcessChartRecord;
+				app.OnUi(() => { ((TrackBar)Field(f, "tcbInterval")).Value = 3; ((TrackBar)Field(f, "tcbInterval")).Value = 2; });
+				Assert.Equal(sensorType != 0, app.OnUi(() => ((Label)Field(f, "lblTempBodyA")).Enabled));
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+			}
+			finally
+			{
+				app.Disconnect();
+				ResetChartRecord();
+				CDrareVex.gobjParam[1501] = (byte)0;
+				File.Delete(file);
+			}
+		}
+	}
+
+	[Fact]
+	public void CancellingTheSaveDialogOrTheIntervalDialogChangesNothing()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				var main = ProgramFixture.Main;
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Start");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("DialogForm") && f.Visible))), "save dialog");
+				app.OnUi(() => Descendants(Application.OpenForms.Cast<Form>().First(f => f.GetType().Name.Contains("DialogForm") && f.Visible)).OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel").PerformClick());
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStripButton)Field(main, "tbtRecordStop")).Checked)), "still stopped");
+				Assert.False(app.OnUi(() => ((ToolStripButton)Field(main, "tbtRecordStart")).Checked || ((ToolStripMenuItem)Field(main, "mnuProcessRecordStart")).Checked));
+
+				var f = CForms.frmNProcessChartRecord;
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Logging Interval");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => f.Visible)), "interval dialog");
+				app.OnUi(() => { ((TrackBar)Field(f, "tcbInterval")).Value = 0; ((Button)Field(f, "btnCancel")).PerformClick(); });
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !f.Visible)), "closed");
+				Assert.Equal(3000, app.OnUi(() => ((Timer)Field(f, "tmrChartRecord")).Interval));
+				Assert.True(app.OnUi(() => ((ToolStripMenuItem)Field(main, "mnuProcessChartDens")).Enabled));
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+			}
+			finally
+			{
+				app.Disconnect();
+				ResetChartRecord();
+			}
+		}
+	}
+
+	[Theory]
+	[InlineData(75, 61, 3000.0 / 3600 / 1000)]            // 3000 kg/h at 1000 Hz, totals in kg
+	[InlineData(75, 62, 3000.0 / 3600 / 1000 / 1000)]     // totals in t
+	public void PulseWeightIsTheRatePerPulseInTheTotalUnit(int rateUnit, int totalUnit, double expected)
+	{
+		object[] keep = { CDrareVex.gobjParam[1391], CDrareVex.gobjParam[1392], CDrareVex.gobjParam[1393], CDrareVex.gobjParam[2051] };
+		try
+		{
+			CDrareVex.gobjParam[1391] = 1000f;
+			CDrareVex.gobjParam[1392] = (byte)rateUnit;
+			CDrareVex.gobjParam[1393] = 3000f;
+			CDrareVex.gobjParam[2051] = (byte)totalUnit;
+			Assert.Equal(expected, new CGeneral().CountToTotalConvert(0), 12);
+		}
+		finally
+		{
+			CDrareVex.gobjParam[1391] = keep[0]; CDrareVex.gobjParam[1392] = keep[1]; CDrareVex.gobjParam[1393] = keep[2]; CDrareVex.gobjParam[2051] = keep[3];
+		}
+	}
+
 	[Fact]
 	public void WriteProtectShowsTheSwitch()
 	{
