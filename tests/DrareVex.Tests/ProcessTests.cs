@@ -111,6 +111,9 @@ public class ProcessTests
 				var info = (CChartInfo)Field(chart, "CmChartInfo");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => info.ulngDrawCnt) >= 1, 30000), "drawn");
 				Assert.Equal(1250.5f, app.OnUi(() => info.asngRawVal[0, 0]), 1);
+				Assert.Contains("Current: 1250.5", app.OnUi(() => ((ToolStripStatusLabel)Field(chart, "slbVariable")).Text));
+				app.OnUi(() => { ((TextBox)Field(chart, "txtYScaleMax")).Text = "2000"; ((TextBox)Field(chart, "txtYScaleMin")).Text = "0"; ((Button)Field(chart, "btnOK")).PerformClick(); });
+				Assert.Equal(2000f, app.OnUi(() => info.sngYScaleMax));
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Start");
 				AnswerSaveDialog(file);
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStripButton)Field(ProgramFixture.Main, "tbtRecordStart")).Checked)), "recording");
@@ -270,7 +273,7 @@ public class ProcessTests
 	}
 
 	[Fact]
-	public void CancellingTheSaveDialogOrTheIntervalDialogChangesNothing()
+	public void AnEmptyScaleOrACancelledDialogChangesNothing()
 	{
 		using (var link = new XmtrLink())
 		{
@@ -279,6 +282,13 @@ public class ProcessTests
 			{
 				var main = ProgramFixture.Main;
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Chart", "Mass Flow Rate");
+				var chart = CForms.frmNProcessChartMassFlow;
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => chart.Visible)), "mass flow chart");
+				app.Post(() => { ((TextBox)Field(chart, "txtYScaleMax")).Text = ""; ((Button)Field(chart, "btnOK")).PerformClick(); });
+				Assert.NotNull(app.AnswerMessageBox());
+				Assert.Equal(180f, app.OnUi(() => ((CChartInfo)Field(chart, "CmChartInfo")).sngYScaleMax));
+				app.OnUi(() => ((TextBox)Field(chart, "txtYScaleMax")).Text = "180");
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Start");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("DialogForm") && f.Visible))), "save dialog");
 				app.OnUi(() => Descendants(Application.OpenForms.Cast<Form>().First(f => f.GetType().Name.Contains("DialogForm") && f.Visible)).OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel").PerformClick());
