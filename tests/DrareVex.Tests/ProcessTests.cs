@@ -138,6 +138,45 @@ public class ProcessTests
 	}
 
 	[Fact]
+	public void EveryChartDrawsItsVariable()
+	{
+		var charts = new (string item, Form form, float[] values)[]
+		{
+			("Volume Flow Rate", CForms.frmNProcessChartVolFlow, new[] { 1252.8f }),
+			("Density", CForms.frmNProcessChartDens, new[] { 0.9982f }),
+			("Temperature", CForms.frmNProcessChartTemp, new[] { 24.8f }),          // CN sensor: no body line
+			("Drive Gain", CForms.frmNProcessChart4SDriveOutput, new[] { 2.315f }),
+			("Drive Frequency", CForms.frmNProcessChart4SDriveFreq, new[] { 142.35f }),
+			("Pickoff Amplitude", CForms.frmNProcessChart4SAmp, new[] { 0.2513f, 0.2498f }),
+			("Phase Differential", CForms.frmNProcessChart4SPhaseDiff, new[] { 0.8425f }),
+		};
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				foreach (var c in charts)
+					app.ClickMenu("Process Variables", "Charts and Data Logging", "Chart", c.item);
+				foreach (var c in charts)
+				{
+					var info = (CChartInfo)Field(c.form, "CmChartInfo");
+					Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => c.form.Visible && info.ulngDrawCnt >= 2), 30000), c.item + " drawn");
+					for (int j = 0; j < c.values.Length; j++)
+						Assert.Equal(c.values[j], app.OnUi(() => info.asngRawVal[j, info.ulngDrawCnt - 1]), 3);
+				}
+				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => charts.All(c => !c.form.Visible))), "charts closed");
+			}
+			finally
+			{
+				app.Disconnect();
+				ResetChartRecord();
+			}
+		}
+	}
+
+	[Fact]
 	public void ChartAndRecording2DrawsThePickoffsAndRecords()
 	{
 		string file = Path.Combine(Path.GetTempPath(), "chart" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
