@@ -83,8 +83,11 @@ public class ProcessTests
 				var f = CForms.frmNProcessViewFldDevVars4Service;
 				app.ClickMenu("Process Variables", "Device Variables 2");
 				string lpo = Shown(f, "lblLPOAmp");
-				string temp = Shown(f, "lblTempInner");
-				Console.WriteLine($"DevVars2: LPO {lpo} RPO {Text(f, "lblRPOAmp")} freq {Text(f, "lblDriveFreq")} out {Shown(f, "lblDriveOutput")} temp {temp} {Text(f, "lblTempInnerUnit")} raw dens {Text(f, "lblRawDens")}");
+				Shown(f, "lblTempInner");
+				// command 130 answers its slots from the stand-in's slot indices [3013]/[3023]/[3033]/[3043]
+				Assert.Contains("142.35", lpo);
+				Assert.Contains("24.8", Text(f, "lblRPOAmp"));
+				Assert.Contains("0.2498", Text(f, "lblRawDens"));
 				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
 			}
 			finally
@@ -122,7 +125,6 @@ public class ProcessTests
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Stop");
 				Assert.Contains("File Saved", app.AnswerMessageBox());
 				string[] lines = File.ReadAllLines(file);
-				Console.WriteLine(string.Join("\n", lines));
 				Assert.StartsWith("Date,Time,Mass Rate", lines[0]);
 				Assert.Contains("1250.5", lines[1]);
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Active");
@@ -194,13 +196,11 @@ public class ProcessTests
 				AnswerSaveDialog(file);
 				var info = (CChartInfo)Field(chart, "CmChartInfo");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => info.ulngDrawCnt) >= 3, 30000), "drawn");
-				Console.WriteLine($"4SAmp: {app.OnUi(() => string.Join(" ", Enumerable.Range(0, 4).Select(i => info.asngRawVal[0, i] + "/" + info.asngRawVal[1, i])))} drawn {app.OnUi(() => info.ulngDrawCnt)}");
 				Assert.Equal(0.2513f, app.OnUi(() => info.asngRawVal[0, info.ulngDrawCnt - 1]), 3);
 				Assert.Equal(0.2498f, app.OnUi(() => info.asngRawVal[1, info.ulngDrawCnt - 1]), 3);
 				app.ClickMenu("Process Variables", "Chart and Recording 2", "Recording", "Stop");
 				Assert.Contains("File Saved", app.AnswerMessageBox());
 				string[] lines = File.ReadAllLines(file);
-				Console.WriteLine(string.Join("\n", lines));
 				Assert.Contains("0.2513,0.2498,142.350,2.315,0.8425", lines.Last());
 				app.ClickMenu("Process Variables", "Chart and Recording 2", "Active");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !chart.Visible)), "charts closed");
@@ -381,7 +381,7 @@ public class ProcessTests
 			{
 				var f = CForms.frmNProcessWriteProtect;
 				app.ClickMenu("Process Variables", "Write Protect");
-				Console.WriteLine("WriteProtect: " + Shown(f, "lblWriteProtect"));
+				Assert.Equal("Off", Shown(f, "lblWriteProtect"));
 				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
 			}
 			finally
@@ -401,7 +401,9 @@ public class ProcessTests
 			{
 				var f = CForms.frmNProcessDSPParamStatus;
 				app.ClickMenu("Process Variables", "DSP Parameter/Status");
-				Console.WriteLine($"DSP: {Shown(f, "lblDSPParameter1")} {Text(f, "lblDSPParameter2")} {Text(f, "lblDSPParameter3")} connect {Text(f, "lblConnect")} res {Shown(f, "lblResistance1")} {Text(f, "lblResistance2")}");
+				Assert.Contains("142.35", Shown(f, "lblDSPParameter1"));
+				Assert.Equal("00000000", Text(f, "lblConnect"));
+				Assert.Contains("24.8", Shown(f, "lblResistance2"));
 				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
 			}
 			finally
