@@ -275,24 +275,27 @@ public class SetupCharizeTests
 		}
 	}
 
-	// An empty entry is refused with a message and nothing is written.
+	// An empty entry, or a scroll sequence number out of range or repeated, is refused with a message and nothing is written.
 	[Fact]
-	public void EmptyEntryIsRefused()
+	public void EmptyOrOutOfRangeEntryIsRefused()
 	{
 		using (var link = new XmtrLink())
 		{
 			app.Connect();
 			try
 			{
+				Func<Form> scroll = () => CForms.frmNSetupLCDVarPriority;
 				var cases = new[] {
-					(Form: (Func<Form>)(() => CForms.frmNSetupCharizeFlow), Menu: M(Chariz, "Flow Param"), Name: "txtSK20"),
-					(Form: (Func<Form>)(() => CForms.frmNSetupCharizeOther), Menu: M(Chariz, "Other"), Name: "txtSKg1"),
-					(Form: (Func<Form>)(() => CForms.frmNSetupPollingAddress), Menu: new[] { "Setup", "HART Communication" }, Name: "txtPollingAddress"),
+					(Form: (Func<Form>)(() => CForms.frmNSetupCharizeFlow), Menu: M(Chariz, "Flow Param"), Name: "txtSK20", Entry: ""),
+					(Form: (Func<Form>)(() => CForms.frmNSetupCharizeOther), Menu: M(Chariz, "Other"), Name: "txtSKg1", Entry: ""),
+					(Form: (Func<Form>)(() => CForms.frmNSetupPollingAddress), Menu: new[] { "Setup", "HART Communication" }, Name: "txtPollingAddress", Entry: ""),
+					(Form: scroll, Menu: M(LCD, "Scroll Sequence"), Name: "txtLCDPriorityMass", Entry: "11"),
+					(Form: scroll, Menu: M(LCD, "Scroll Sequence"), Name: "txtLCDPriorityMass", Entry: "2"),
 				};
 				foreach (var c in cases)
 				{
 					Form f = Open(link, c.Form, c.Menu);
-					Set(f, c.Name, "");
+					Set(f, c.Name, c.Entry);
 					int pos = link.Transcript.Length;
 					Assert.Single(Ok(link, f));
 					Assert.DoesNotContain("write [", link.Transcript.Substring(pos));
