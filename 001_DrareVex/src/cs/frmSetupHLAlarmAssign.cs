@@ -180,7 +180,7 @@ namespace DrareVex
 
                 case 1:
                 {
-                    this.cboHLAlarmAssign.SelectedIndex = (int) objControls.GetComboBoxListIndex("1034", CDrareVex.gobjParam[0x6b3]);
+                    this.cboHLAlarmAssign.SelectedIndex = (int) objControls.GetComboBoxListIndex("1034", CDrareVex.gobjParam[0x6bb]);
                     this.Cursor = Cursors.Default;
                     objControls.EnableControls(this, true);
                     this.btnOK.Focus();
@@ -188,7 +188,7 @@ namespace DrareVex
                 }
                 case 2:
                 {
-                    this.cboHLAlarmAssign.SelectedIndex = (int) objControls.GetComboBoxListIndex("1034", CDrareVex.gobjParam[0x6b3]);
+                    this.cboHLAlarmAssign.SelectedIndex = (int) objControls.GetComboBoxListIndex("1034", CDrareVex.gobjParam[0x6bb]);
                     break;
                 }
                 case 3:
@@ -266,7 +266,7 @@ namespace DrareVex
             }
             else if (objControls.ShowMsgBoxConfirmOK(0x3e9, this.Text))
             {
-                CDrareVex.gobjParam[0x6b3] = objControls.GetComboBoxSelectCode("1034", (short) this.cboHLAlarmAssign.SelectedIndex);
+                CDrareVex.gobjParam[0x6bb] = objControls.GetComboBoxSelectCode("1034", (short) this.cboHLAlarmAssign.SelectedIndex);
                 this.Cursor = Cursors.WaitCursor;
                 objControls.EnableControls(this, false);
                 this.SetSendCommand(2, 2);
