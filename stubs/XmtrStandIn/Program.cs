@@ -190,6 +190,7 @@ namespace XmtrStandIn
                     if (groupOn) { layout.Add(new KeyValuePair<int, LinkRow>(off, row)); off += Math.Max(1, row.Len); }
                     continue;
                 }
+                if (row.Format == Fmt.GROUP) { inGroup = true; groupOn = false; continue; }   // reply group the program keys on one of its values: no bytes of its own
                 if (inGroup && !groupOn) continue;
                 layout.Add(new KeyValuePair<int, LinkRow>(off, row));
                 off += row.Len;

@@ -11,8 +11,19 @@ public class SetupOutputTests
 	readonly ProgramFixture app;
 	public SetupOutputTests(ProgramFixture app) { this.app = app; }
 
-	static T Ctl<T>(Form f, string name) where T : Control =>
-		(T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+	// A form's private field, declared on the form's class or a base class.
+	static object Field(Form f, string name)
+	{
+		for (Type t = f.GetType(); ; t = t.BaseType)
+		{
+			var fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+			if (fi != null) return fi.GetValue(f);
+		}
+	}
+
+	static T Ctl<T>(Form f, string name) where T : Control => (T)Field(f, name);
+
+	static T Ctl<T>(Form f, string name, int i) where T : Control => ((T[])Field(f, name))[i];
 
 	// Opens a form through its menu item and waits until its reads are done (OK enabled again).
 	Form Open(Func<Form> form, params string[] menu)
@@ -51,6 +62,22 @@ public class SetupOutputTests
 		Assert.True(ProgramFixture.WaitFor(() => link.Transcript.Contains(write), 60000), write + "\n" + link.Transcript);
 		app.AnswerMessageBox(60000);
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Ctl<Button>(f, "btnOK").Enabled), 30000), "read back");
+	}
+
+	[Fact]
+	public void DeviceVariablesShowAndWriteUnitsAndDamping()
+	{
+		Job(() => CForms.frmNSetupFldDevVar, (link, f) =>
+		{
+			Assert.Equal("g/cm3", app.OnUi(() => Ctl<ComboBox>(f, "acboUnit", 2).Text));
+			Assert.Equal(Convert.ToSingle(CDrareVex.gobjParam[3553]), float.Parse(app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 3).Text)), 2);
+			app.OnUi(() => Ctl<ComboBox>(f, "acboUnit", 2).SelectedIndex = 3);
+			app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 3).Text = "2.5");
+			WriteAndWait(link, f, "write [3553] = 40 20 00 00");
+			Assert.Contains("write [3533] = 5C", link.Transcript);
+			Assert.Equal("kg/m3", app.OnUi(() => Ctl<ComboBox>(f, "acboUnit", 2).Text));
+			Assert.Equal("2.50", app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 3).Text));
+		}, "Setup", "Device Variables");
 	}
 
 	[Fact]
@@ -97,6 +124,8 @@ public class SetupOutputTests
 		Job(() => CForms.frmNSetupOutputAnalog1, (link, f) =>
 		{
 			Assert.Equal(20000.0, double.Parse(app.OnUi(() => Ctl<TextBox>(f, "txtPVRangeUpper").Text)));
+			Assert.Equal(Convert.ToSingle(CDrareVex.gobjParam[3544]), float.Parse(app.OnUi(() => Ctl<Label>(f, "lblPVLimitUpper").Text)), 0);
+			Assert.Equal("kg/h", app.OnUi(() => Ctl<Label>(f, "lblPVLimitUpperUnit").Text));
 		}, "Setup", "Outputs", "Analog Output 1");
 	}
 
@@ -106,6 +135,7 @@ public class SetupOutputTests
 		Job(() => CForms.frmNSetupOutputAnalog2, (link, f) =>
 		{
 			Assert.Equal(2.0, double.Parse(app.OnUi(() => Ctl<TextBox>(f, "txtSVRangeUpper").Text)));
+			Assert.Equal(3.0, double.Parse(app.OnUi(() => Ctl<Label>(f, "lblSVLimitUpper").Text)));
 			app.OnUi(() => Ctl<TextBox>(f, "txtSVRangeUpper").Text = "1.5");
 			app.Post(() => Ctl<Button>(f, "btnOK").PerformClick());
 			app.AnswerMessageBox();

@@ -12,7 +12,7 @@ namespace DrareVex
         public const byte LINK_FMT_PACKED = 3;      //パックドASCII（6ビット）
         public const byte LINK_FMT_SPEC = 4;        //特殊データ（送信：キューの特殊データ / 受信：選択番号）
         public const byte LINK_FMT_INT = 5;         //符号付き整数（ビッグエンディアン）
-        public const byte LINK_FMT_GROUP = 6;       //送信：以降の行は特殊データ[0]がデータインデックスと一致する時のみ（データ無し）
+        public const byte LINK_FMT_GROUP = 6;       //送信：以降の行は特殊データ[0]がデータインデックスと一致する時のみ / 受信：選択番号が gobjParam[データインデックス] と一致する時のみ（データ無し）
 
         // *************************************************************************/
         // <summary>
@@ -94,11 +94,14 @@ namespace DrareVex
                     {
                         intSelOffset = intOffset;
                     }
-                    else if (blnApply)
-                    {
-                        break;
-                    }
                     blnApply = intSelOffset < aubytData.Length && aubytData[intSelOffset] == objRow.ulngDataIndex;
+                    intOffset = intSelOffset + 1;
+                    continue;
+                }
+                if (objRow.ubytDataFormat == LINK_FMT_GROUP)
+                {
+                    //選択番号がパラメータ値（例：501 = PV割付け変数）と一致する時のみ、同じデータを別のインデックスにも設定
+                    blnApply = intSelOffset >= 0 && intSelOffset < aubytData.Length && aubytData[intSelOffset] == Convert.ToUInt32(CDrareVex.gobjParam[objRow.ulngDataIndex] ?? 255);
                     intOffset = intSelOffset + 1;
                     continue;
                 }

@@ -5,7 +5,15 @@ namespace DrareVex
 	using System.Windows.Forms;
 
 	//Setup > Outputs > Pulse Output 1：周波数設定画面（周波数係数 / レート係数、コマンド139 読込み / 135 書込み）
-	public class frmSetupOutputPulse1 : Form
+	public class frmSetupOutputPulse1 : frmSetupOutputPulse
+	{
+		public frmSetupOutputPulse1() : base(23, "Pulse Output 1", 139, 135, 503, "1T08", 1391)
+		{
+		}
+	}
+
+	//パルス出力1/2 共通：周波数係数（uintFactorIndex）/ レート係数単位（+1）/ レート係数（+2）
+	public class frmSetupOutputPulse : Form
 	{
 		private Button btnOK;
 		private Button btnCancel;
@@ -20,10 +28,24 @@ namespace DrareVex
 		private TextBox txtRateFactor;
 		private Label lblRateFactorUnit;
 		private ushort uintFormID;
+		private byte ubytReadCmd;
+		private byte ubytWriteCmd;
+		private ushort uintAssignIndex;
+		private string strAssignListID;
+		private ushort uintFactorIndex;
 
-		public frmSetupOutputPulse1()
+		protected frmSetupOutputPulse(ushort uintID, string strText, byte ubytRead, byte ubytWrite, ushort uintAssign, string strAssignList, ushort uintFactor)
 		{
+			uintFormID = uintID;
+			ubytReadCmd = ubytRead;
+			ubytWriteCmd = ubytWrite;
+			uintAssignIndex = uintAssign;
+			strAssignListID = strAssignList;
+			uintFactorIndex = uintFactor;
+
 			InitializeComponent();
+			this.Name = this.GetType().Name;
+			this.Text = strText;
 
 			InitFormSetting();
 		}
@@ -95,7 +117,7 @@ namespace DrareVex
 			this.Controls.Add(this.btnOK);
 			this.Controls.Add(this.btnCancel);
 			//
-			//frmSetupOutputPulse1
+			//frmSetupOutputPulse
 			//
 			this.AcceptButton = this.btnOK;
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -107,10 +129,8 @@ namespace DrareVex
 			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = "frmSetupOutputPulse1";
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.Manual;
-			this.Text = "Pulse Output 1";
 			this.KeyDown += new KeyEventHandler(this.FormKeyDown);
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -122,8 +142,6 @@ namespace DrareVex
 			CControls objControls = null;
 
 			objControls = new CControls();
-
-			uintFormID = 23;
 
 			objControls.SetFont(this);
 		}
@@ -146,8 +164,8 @@ namespace DrareVex
 				return;
 			}
 
-			CDrareVex.gobjParam[1391] = txtFreqFactor.Text;
-			CDrareVex.gobjParam[1393] = txtRateFactor.Text;
+			CDrareVex.gobjParam[uintFactorIndex] = txtFreqFactor.Text;
+			CDrareVex.gobjParam[uintFactorIndex + 2] = txtRateFactor.Text;
 
 			this.Cursor = Cursors.WaitCursor;
 			objControls.EnableControls(this, false);
@@ -183,12 +201,12 @@ namespace DrareVex
 						ubytCmd = 167;
 						break;
 					case 3:
-						//コマンド：パルス出力1 周波数係数/レート係数の取得
-						ubytCmd = 139;
+						//コマンド：周波数係数/レート係数の取得
+						ubytCmd = ubytReadCmd;
 						break;
 					case 4:
-						//コマンド：パルス出力1 周波数係数/レート係数の設定
-						ubytCmd = 135;
+						//コマンド：周波数係数/レート係数の設定
+						ubytCmd = ubytWriteCmd;
 						break;
 				}
 
@@ -236,16 +254,16 @@ namespace DrareVex
 					objControls.ShowMsgBoxResCode(ubytCmdNo, ubytResCode, this.Text);
 					break;
 				case 1:
-					lblAssign.Text = objControls.CommonCodeToString("1T08", CDrareVex.gobjParam[503]);
+					lblAssign.Text = objControls.CommonCodeToString(strAssignListID, CDrareVex.gobjParam[uintAssignIndex]);
 					break;
 				case 2:
 					lblPulseOpeMode.Text = objControls.CommonCodeToString("1061", CDrareVex.gobjParam[1671]);
 					break;
 				case 3:
 				case 4:
-					txtFreqFactor.Text = string.Format(objGeneral.GetDispFormat(1391), CDrareVex.gobjParam[1391]);
-					txtRateFactor.Text = string.Format(objGeneral.GetDispFormat(1393), CDrareVex.gobjParam[1393]);
-					lblRateFactorUnit.Text = objControls.CommonCodeToString("1099", CDrareVex.gobjParam[1392]);
+					txtFreqFactor.Text = string.Format(objGeneral.GetDispFormat(uintFactorIndex), CDrareVex.gobjParam[uintFactorIndex]);
+					txtRateFactor.Text = string.Format(objGeneral.GetDispFormat((uint)(uintFactorIndex + 2)), CDrareVex.gobjParam[uintFactorIndex + 2]);
+					lblRateFactorUnit.Text = objControls.CommonCodeToString("1099", CDrareVex.gobjParam[uintFactorIndex + 1]);
 
 					this.Cursor = Cursors.Default;
 					objControls.EnableControls(this, true);
