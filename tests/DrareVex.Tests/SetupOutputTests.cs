@@ -130,6 +130,42 @@ public class SetupOutputTests
 	}
 
 	[Fact]
+	public void AnalogOutput1WritesChannel0AndRejectsAnEmptyEntry()
+	{
+		Job(() => CForms.frmNSetupOutputAnalog1, (link, f) =>
+		{
+			app.OnUi(() => Ctl<TextBox>(f, "txtPVDamp").Text = "");
+			app.Post(() => Ctl<Button>(f, "btnOK").PerformClick());
+			Assert.NotNull(app.AnswerMessageBox());
+			Assert.DoesNotContain("write [3637]", link.Transcript);
+			app.OnUi(() => Ctl<TextBox>(f, "txtPVDamp").Text = "1.2");
+			app.OnUi(() => Ctl<TextBox>(f, "txtPVRangeUpper").Text = "15000");
+			WriteAndWait(link, f, "write [3637] = 3F 99 99 9A");
+			Assert.Contains("write [3633] = 46 6A 60 00", link.Transcript);
+			Assert.Equal(15000.0, double.Parse(app.OnUi(() => Ctl<TextBox>(f, "txtPVRangeUpper").Text)));
+		}, "Setup", "Outputs", "Analog Output 1");
+	}
+
+	[Fact]
+	public void DisconnectClosesTheOpenSetupForms()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				Open(() => CForms.frmNSetupFldDevVar, "Setup", "Device Variables");
+				Open(() => CForms.frmNSetupOutputPulse2, "Setup", "Outputs", "Pulse Output 2");
+			}
+			finally
+			{
+				app.Disconnect();
+			}
+			Assert.False(app.OnUi(() => CForms.frmNSetupFldDevVar.Visible || CForms.frmNSetupOutputPulse2.Visible));
+		}
+	}
+
+	[Fact]
 	public void AnalogOutput2WritesChannel1()
 	{
 		Job(() => CForms.frmNSetupOutputAnalog2, (link, f) =>
