@@ -1002,11 +1002,36 @@ namespace DrareVex {
             cboBoreSize.Focus();
         }
 
-        //フォームを閉じる
-        //密度パラメータ計算 (shell: completed by the auto cal issue)
+        //水中測定フォームからの呼び出し
+        //  密度パラメータ計算 (密度 ρ = A / f^2 + B、空気中・水中の平均周波数から)
         public void CalDensParam()
         {
+            CGeneral cmGeneral = new CGeneral();
+            double dblTw = (CmAutoCal.dblTwin + CmAutoCal.dblTwout) / 2;
+            //水の密度[g/cm3] (水温から)、空気の密度
+            double dblDensWater = 1 - (dblTw - 3.9863) * (dblTw - 3.9863) * (dblTw + 288.9414) / (508929.2 * (dblTw + 68.12963));
+            double dblDensAir = 0.0012;
+            double dblA = (dblDensWater - dblDensAir) / (1 / (CmAutoCal.dblFw * CmAutoCal.dblFw) - 1 / (CmAutoCal.dblFa * CmAutoCal.dblFa));
+            double dblB = dblDensAir - dblA / (CmAutoCal.dblFa * CmAutoCal.dblFa);
+
+            CDrareVex.gobjParam[Convert.ToInt32(eParam._iDensBasisFwInAirHz)] = Convert.ToSingle(CmAutoCal.dblFw);
+            CDrareVex.gobjParam[Convert.ToInt32(eParam._iDensBasisFaInAirHz)] = Convert.ToSingle(CmAutoCal.dblFa);
+            CDrareVex.gobjParam[Convert.ToInt32(eParam._fDensACoef)] = Convert.ToSingle(dblA);
+            CDrareVex.gobjParam[Convert.ToInt32(eParam._fDensBCoef)] = Convert.ToSingle(dblB);
+            lblDensFw20kdAfter.Text = string.Format(cmGeneral.GetDispFormat(Convert.ToUInt32(eParam._iDensBasisFwInAirHz)), CDrareVex.gobjParam[Convert.ToInt32(eParam._iDensBasisFwInAirHz)]);
+            lblDensFa20kdAfter.Text = string.Format(cmGeneral.GetDispFormat(Convert.ToUInt32(eParam._iDensBasisFaInAirHz)), CDrareVex.gobjParam[Convert.ToInt32(eParam._iDensBasisFaInAirHz)]);
+            lblDensAAfter.Text = string.Format(cmGeneral.GetDispFormat(Convert.ToUInt32(eParam._fDensACoef)), CDrareVex.gobjParam[Convert.ToInt32(eParam._fDensACoef)]);
+            lblDensBAfter.Text = string.Format(cmGeneral.GetDispFormat(Convert.ToUInt32(eParam._fDensBCoef)), CDrareVex.gobjParam[Convert.ToInt32(eParam._fDensBCoef)]);
+            lblDensCAfter.Text = string.Format(cmGeneral.GetDispFormat(Convert.ToUInt32(eParam._fDensCCoef)), CDrareVex.gobjParam[Convert.ToInt32(eParam._fDensCCoef)]);
+            lblDensKAfter.Text = string.Format(cmGeneral.GetDispFormat(Convert.ToUInt32(eParam._fDensKCoef)), CDrareVex.gobjParam[Convert.ToInt32(eParam._fDensKCoef)]);
+            //書込み、印刷を可能に
+            Enabled = true;
+            btnDownload.Enabled = true;
+            btnPrint.Enabled = true;
+            btnDownload.Focus();
         }
+
+        //フォームを閉じる
 
         public void CloseForm(object sender, EventArgs e)
         {
