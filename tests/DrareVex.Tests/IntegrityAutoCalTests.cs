@@ -37,7 +37,7 @@ public class IntegrityAutoCalTests
 		});
 	}
 
-	static bool IsFileDialog(Form f) => f.Visible && Descendants(f).OfType<Button>().Any(b => b.Text == "Save" || b.Text == "Open");
+	static bool IsFileDialog(Form f) => f.Visible && f.GetType().Assembly == typeof(Form).Assembly && f.GetType().Name != "MessageBoxForm";
 
 	static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
 		c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
@@ -87,6 +87,10 @@ public class IntegrityAutoCalTests
 				Assert.Contains("write [2151]", link.Transcript);
 				Assert.Contains("write [2171]", link.Transcript);
 
+				Click(main, "btnPrint");
+				Assert.True(Shown(() => CForms.frmNServiceAutoCalPrint), "print preview");
+				app.OnUi(() => CForms.frmNServiceAutoCalPrint.CloseForm(null, EventArgs.Empty));
+
 				app.OnUi(() => main.CloseForm(null, EventArgs.Empty));
 				ClickItem("mnuServiceAutoCal");
 				Assert.True(ProgramFixture.WaitFor(() => Text(main, "lblDensABefore") == strA), "A written and read back");
@@ -95,6 +99,212 @@ public class IntegrityAutoCalTests
 			{
 				app.OnUi(() => { CForms.frmNServiceAutoCalInWater.CloseForm(null, EventArgs.Empty); CForms.frmNServiceAutoCalInAir.CloseForm(null, EventArgs.Empty); main.CloseForm(null, EventArgs.Empty); });
 				app.Disconnect();
+			}
+		}
+	}
+
+	[Fact]
+	public void AutoCalValvoMexAdjustsInTheTransmitterAndPrints()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			var main = CForms.frmNServiceAutoCalMainValvoMex;
+			var air = CForms.frmNServiceAutoCalInAirValvoMex;
+			var water = CForms.frmNServiceAutoCalInWaterValvoMex;
+			try
+			{
+				ClickItem("mnuServiceAutoCalValvoMex");
+				Assert.True(Shown(() => main), "auto cal form");
+				Assert.True(ProgramFixture.WaitFor(() => Text(main, "lblDensFa20kdBefore") != ""), "fa20kd before");
+				Assert.Equal("190.233", Text(main, "lblDensFa20kdBefore"));
+				Assert.Equal("0.000120", Text(main, "lblFKt"));
+				Click(main, "btnOK");
+				Assert.True(Shown(() => air), "in air form");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(air, "btnOK").Enabled)), "in air ready");
+				Assert.Equal("142.350", Text(air, "lblFa"));
+				Click(air, "btnOK");
+				Assert.True(Shown(() => water), "in water form");
+				Assert.Contains("write [2531] = ", link.Transcript);
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(water, "btnOK").Enabled)), "in water ready");
+				Assert.Equal("0.9982", Text(water, "txtDensHigh"));
+
+				// the water density must lie in 0 to 10
+				app.OnUi(() => Field<TextBox>(water, "txtDensHigh").Text = "12");
+				Click(water, "btnOK");
+				Assert.Contains("Setting parameter error", app.AnswerMessageBox());
+				app.OnUi(() => Field<TextBox>(water, "txtDensHigh").Text = "0.9990");
+				Click(water, "btnOK");
+				Assert.True(ProgramFixture.WaitFor(() => Text(main, "lblDensFa20kdAfter") != "", 60000), "fa20kd after");
+				Assert.Contains("write [2101] = 3F 7F BE 77", link.Transcript);
+				Assert.Equal("190.233", Text(main, "lblDensFa20kdAfter"));
+
+				Click(main, "btnPrint");
+				Assert.True(Shown(() => CForms.frmNServiceAutoCalPrintValvoMex), "print preview");
+				app.OnUi(() => CForms.frmNServiceAutoCalPrintValvoMex.CloseForm(null, EventArgs.Empty));
+			}
+			finally
+			{
+				app.OnUi(() => { water.CloseForm(null, EventArgs.Empty); air.CloseForm(null, EventArgs.Empty); main.CloseForm(null, EventArgs.Empty); });
+				app.Disconnect();
+			}
+		}
+	}
+
+	static readonly string Dir = Path.Combine(Path.GetTempPath(), "integrity");
+
+	bool MenuEnabled(string name) => app.OnUi(() => Field<ToolStripMenuItem>(ProgramFixture.Main, name).Enabled);
+
+	// Integrity Advisor > Create New File or Load File with a file name; returns the message shown.
+	string IntegrityFile(string item, string path)
+	{
+		ClickItem(item);
+		AnswerFileDialog(path);
+		string text = app.AnswerMessageBox();
+		app.OnUi(() => { });
+		return text;
+	}
+
+	// Measures on an Integrity Advisor form ([Start], confirm, end message) and saves into the file ([OK]).
+	void MeasureAndSave(Form f)
+	{
+		Assert.True(Shown(() => f), f.Name);
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(f, "btnCalc").Enabled)), "ready");
+		Click(f, "btnCalc");
+		app.AnswerMessageBox();
+		Assert.NotNull(app.AnswerMessageBox(120000));
+		Click(f, "btnOK");
+		Assert.Contains("File updated", app.AnswerMessageBox());
+		Close(f);
+	}
+
+	void Close(Form f) => app.OnUi(() => { if (f.Visible) f.GetType().GetMethod("CloseForm").Invoke(f, new object[] { null, EventArgs.Empty }); });
+
+	// Closes the Integrity Advisor forms a failed test may leave open, and disconnects.
+	void CloseAndDisconnect()
+	{
+		foreach (Form f in new Form[] { CForms.frmNServiceIntegrityAdvisorRefValue, CForms.frmNServiceIntegrityAdvisorFactoryFingerprint, CForms.frmNServiceIntegrityAdvisorFieldFingerprint,
+			CForms.frmNServiceIntegrityAdvisorIntegrityCheck1, CForms.frmNServiceIntegrityAdvisorIntegrityCheck2, CForms.frmNServiceIntegrityAdvisorIntegrityCheck3, CForms.frmNServiceIntegrityAdvisorPrint })
+			Close(f);
+		app.Disconnect();
+	}
+
+	// A new setting information file with both fingerprints, loaded again.
+	string FingerprintedFile()
+	{
+		Directory.CreateDirectory(Dir);
+		string path = Path.Combine(Dir, Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+		Assert.Contains("File created", IntegrityFile("mnuServiceIntegrityAdvisorNewFile", path));
+		ClickItem("mnuServiceIntegrityAdvisorFactoryFingerprint");
+		MeasureAndSave(CForms.frmNServiceIntegrityAdvisorFactoryFingerprint);
+		Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
+		ClickItem("mnuServiceIntegrityAdvisorFieldFingerprint");
+		MeasureAndSave(CForms.frmNServiceIntegrityAdvisorFieldFingerprint);
+		Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
+		return path;
+	}
+
+	[Fact]
+	public void IntegrityFileIsCreatedAndLoadedAndEnablesTheItems()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				Assert.False(MenuEnabled("mnuServiceIntegrityAdvisorFactoryFingerprint"));
+				Directory.CreateDirectory(Dir);
+				string path = Path.Combine(Dir, "new.csv");
+				File.Delete(path);
+				Assert.Contains("File created", IntegrityFile("mnuServiceIntegrityAdvisorNewFile", path));
+				string text = File.ReadAllText(path);
+				Assert.Contains("[Integrity Parameter]", text);
+				Assert.Contains("DensFw20kd", text);
+				Assert.True(MenuEnabled("mnuServiceIntegrityAdvisorFactoryFingerprint"));
+				Assert.False(MenuEnabled("mnuServiceIntegrityAdvisorIntegrityCheck1"));
+
+				// a file of another sensor, a file without the items
+				string other = Path.Combine(Dir, "other.csv");
+				File.WriteAllText(other, text.Replace("DensFw20kd=182.515", "DensFw20kd=180"));
+				Assert.Contains("Density parameters differs", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", other));
+				string empty = Path.Combine(Dir, "empty.csv");
+				File.WriteAllText(empty, "[Integrity Parameter]\r\n");
+				Assert.Contains("Invalid item", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", empty));
+				Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
+				Assert.Equal(path, CDrareVex.gstrBenchmarkFile);
+			}
+			finally
+			{
+				CloseAndDisconnect();
+			}
+		}
+	}
+
+	[Fact]
+	public void FingerprintsAndReferenceValuesAreKeptInTheFile()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				string path = FingerprintedFile();
+				string text = File.ReadAllText(path);
+				Assert.Contains("[Factory Fingerprint Data]", text);
+				Assert.Contains("[Field Fingerprint Data]", text);
+				Assert.True(MenuEnabled("mnuServiceIntegrityAdvisorIntegrityCheck1"));
+				Assert.False(MenuEnabled("mnuServiceIntegrityAdvisorPrint"));
+
+				Assert.False(MenuEnabled("mnuServiceIntegrityAdvisorFieldFingerprint"));
+
+				// the reference values beside check 1 (its [Reference value] button is hidden: opened as the button does)
+				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck1");
+				var check = CForms.frmNServiceIntegrityAdvisorIntegrityCheck1;
+				Assert.True(Shown(() => check), "check 1");
+				var refv = CForms.frmNServiceIntegrityAdvisorRefValue;
+				app.OnUi(() => refv.StartProcess(1));
+				Assert.True(Shown(() => refv), "reference values");
+				Assert.True(ProgramFixture.WaitFor(() => Text(refv, "lblDriveGain") != ""), "drive gain threshold");
+				Assert.Contains("190.23", Text(refv, "lblBeforeAirFreq"));
+				Assert.Contains("182.51", Text(refv, "lblBeforeWaterFreq"));
+			}
+			finally
+			{
+				CloseAndDisconnect();
+			}
+		}
+	}
+
+	[Fact]
+	public void IntegrityChecksAreKeptInTheFileAndPrinted()
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				string path = FingerprintedFile();
+				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck1");
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck1);
+				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck2");
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck2);
+				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck3");
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck3);
+				string text = File.ReadAllText(path);
+				Assert.Contains("[Integrity Check 1 Data]", text);
+				Assert.Contains("[Integrity Check 2 Data]", text);
+				Assert.Contains("[Integrity Check 3 Data]", text);
+
+				Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
+				Assert.Equal(1, CDrareVex.gintCheck3Count);
+				Assert.True(MenuEnabled("mnuServiceIntegrityAdvisorPrint"));
+				ClickItem("mnuServiceIntegrityAdvisorPrint");
+				Assert.True(Shown(() => CForms.frmNServiceIntegrityAdvisorPrint), "report");
+				app.OnUi(() => CForms.frmNServiceIntegrityAdvisorPrint.CloseForm(null, EventArgs.Empty));
+			}
+			finally
+			{
+				CloseAndDisconnect();
 			}
 		}
 	}
