@@ -42,6 +42,23 @@ public class IntegrityAutoCalTests
 	static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
 		c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
+	// The PDF files the cups-pdf printer has written.
+	static string[] PrintedPdfs() => new[] { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), "/var/spool/cups-pdf/ANONYMOUS" }
+		.Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*.pdf")).ToArray();
+
+	// [Print] on a print form, confirmed: a new PDF from the printer.
+	string Print(Form f)
+	{
+		var before = PrintedPdfs();
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(f, "btnPrint").Enabled), 60000), "print ready");
+		Click(f, "btnPrint");
+		Assert.Contains("rint", app.AnswerMessageBox());
+		Assert.True(ProgramFixture.WaitFor(() => PrintedPdfs().Except(before).Any(), 90000), "printed PDF");
+		string pdf = PrintedPdfs().Except(before).First();
+		Assert.True(ProgramFixture.WaitFor(() => File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF"), 30000), "PDF written");
+		return pdf;
+	}
+
 	[Fact]
 	public void AutoCalMeasuresAirAndWaterThenWritesTheDensityParameters()
 	{
@@ -89,6 +106,7 @@ public class IntegrityAutoCalTests
 
 				Click(main, "btnPrint");
 				Assert.True(Shown(() => CForms.frmNServiceAutoCalPrint), "print preview");
+				File.Copy(Print(CForms.frmNServiceAutoCalPrint), "/tmp/ac/autocal.pdf", true);
 				app.OnUi(() => CForms.frmNServiceAutoCalPrint.CloseForm(null, EventArgs.Empty));
 
 				app.OnUi(() => main.CloseForm(null, EventArgs.Empty));
@@ -161,6 +179,8 @@ public class IntegrityAutoCalTests
 		ClickItem(item);
 		AnswerFileDialog(path);
 		string text = app.AnswerMessageBox();
+		// the menu states follow the message: wait till the file is taken
+		if (text != null && text.Contains("File ")) Assert.True(ProgramFixture.WaitFor(() => CDrareVex.gstrBenchmarkFile == path), "file taken");
 		app.OnUi(() => { });
 		return text;
 	}
@@ -296,10 +316,15 @@ public class IntegrityAutoCalTests
 				Assert.Contains("[Integrity Check 3 Data]", text);
 
 				Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
-				Assert.Equal(1, CDrareVex.gintCheck3Count);
+				Assert.Equal(new[] { 1, 1, 1 }, new int[] { CDrareVex.gintCheck1Count, CDrareVex.gintCheck2Count, CDrareVex.gintCheck3Count });
+				Assert.Contains("IntegrityCheck3Result1=" + CDrareVex.gastrCheck3Result[0], text);
 				Assert.True(MenuEnabled("mnuServiceIntegrityAdvisorPrint"));
 				ClickItem("mnuServiceIntegrityAdvisorPrint");
 				Assert.True(Shown(() => CForms.frmNServiceIntegrityAdvisorPrint), "report");
+				File.Copy(Print(CForms.frmNServiceIntegrityAdvisorPrint), "/tmp/ac/report.pdf", true);
+				// the latest check's result (check 3) is the report's integrity check status
+				Assert.Equal(CDrareVex.gastrCheck3Result[0] == "OK" ? "Pass" : "Fail", app.OnUi(() => Field<string>(CForms.frmNServiceIntegrityAdvisorPrint, "strtIntegrityCheck")));
+				Assert.Equal("None", app.OnUi(() => Field<string>(CForms.frmNServiceIntegrityAdvisorPrint, "strtActiveAlarms")));
 				app.OnUi(() => CForms.frmNServiceIntegrityAdvisorPrint.CloseForm(null, EventArgs.Empty));
 			}
 			finally
@@ -307,5 +332,29 @@ public class IntegrityAutoCalTests
 				CloseAndDisconnect();
 			}
 		}
+	}
+
+	// A reply with an error response code (here 7, write protect) ends the forms' exchanges with the response-code message.
+	[Theory]
+	[InlineData("frmNServiceAutoCalMain", 150)]
+	[InlineData("frmNServiceAutoCalInAir", 130)]
+	[InlineData("frmNServiceAutoCalInWater", 211)]
+	[InlineData("frmNServiceAutoCalMainValvoMex", 158)]
+	[InlineData("frmNServiceAutoCalInAirValvoMex", 253)]
+	[InlineData("frmNServiceAutoCalInWaterValvoMex", 210)]
+	[InlineData("frmNServiceIntegrityAdvisorFactoryFingerprint", 130)]
+	[InlineData("frmNServiceIntegrityAdvisorFieldFingerprint", 9)]
+	[InlineData("frmNServiceIntegrityAdvisorRefValue", 9)]
+	[InlineData("frmNServiceIntegrityAdvisorIntegrityCheck1", 54)]
+	[InlineData("frmNServiceIntegrityAdvisorIntegrityCheck3", 130)]
+	[InlineData("frmNServiceIntegrityAdvisorPrint", 48)]
+	public void AnErrorResponseCodeShowsItsMessageAndEnablesTheForm(string strForm, byte ubytCmdNo)
+	{
+		var frm = (Form)typeof(CForms).GetField(strForm).GetValue(null);
+		var recv = frm.GetType().GetMethod("ReceiveData", BindingFlags.NonPublic | BindingFlags.Instance);
+		app.OnUi(() => { frm.Cursor = Cursors.WaitCursor; new CControls().EnableControls(frm, false); });
+		app.Post(() => recv.Invoke(frm, new object[] { (byte)0, ubytCmdNo, (byte)7 }));
+		Assert.Contains("In write-protect mode.", app.AnswerMessageBox());
+		Assert.True(app.OnUi(() => frm.Cursor == Cursors.Default && Field<Button>(frm, "btnCancel").Enabled));
 	}
 }
