@@ -106,7 +106,7 @@ public class IntegrityAutoCalTests
 
 				Click(main, "btnPrint");
 				Assert.True(Shown(() => CForms.frmNServiceAutoCalPrint), "print preview");
-				File.Copy(Print(CForms.frmNServiceAutoCalPrint), "/tmp/ac/autocal.pdf", true);
+				Print(CForms.frmNServiceAutoCalPrint);
 				app.OnUi(() => CForms.frmNServiceAutoCalPrint.CloseForm(null, EventArgs.Empty));
 
 				app.OnUi(() => main.CloseForm(null, EventArgs.Empty));
@@ -159,6 +159,7 @@ public class IntegrityAutoCalTests
 
 				Click(main, "btnPrint");
 				Assert.True(Shown(() => CForms.frmNServiceAutoCalPrintValvoMex), "print preview");
+				Print(CForms.frmNServiceAutoCalPrintValvoMex);
 				app.OnUi(() => CForms.frmNServiceAutoCalPrintValvoMex.CloseForm(null, EventArgs.Empty));
 			}
 			finally
@@ -186,15 +187,18 @@ public class IntegrityAutoCalTests
 	}
 
 	// Measures on an Integrity Advisor form ([Start], confirm, end message) and saves into the file ([OK]).
-	void MeasureAndSave(Form f)
+	void MeasureAndSave(Form f, Func<bool> saved)
 	{
-		Assert.True(Shown(() => f), f.Name);
+		Assert.True(Shown(() => f), f.Name + " " + MenuEnabled("mnuServiceIntegrityAdvisor") + " " + MenuEnabled("mnuService") + " " + MenuEnabled("mnuServiceIntegrityAdvisorIntegrityCheck1") + " " + CDrareVex.gblnStartupFlg + CDrareVex.gblnReadFileFlg);
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(f, "btnCalc").Enabled)), "ready");
 		Click(f, "btnCalc");
 		app.AnswerMessageBox();
 		Assert.NotNull(app.AnswerMessageBox(120000));
 		Click(f, "btnOK");
 		Assert.Contains("File updated", app.AnswerMessageBox());
+		// the form notes the result and writes the file again after the message
+		Assert.True(ProgramFixture.WaitFor(saved), "saved");
+		app.OnUi(() => { });
 		Close(f);
 	}
 
@@ -216,10 +220,10 @@ public class IntegrityAutoCalTests
 		string path = Path.Combine(Dir, Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
 		Assert.Contains("File created", IntegrityFile("mnuServiceIntegrityAdvisorNewFile", path));
 		ClickItem("mnuServiceIntegrityAdvisorFactoryFingerprint");
-		MeasureAndSave(CForms.frmNServiceIntegrityAdvisorFactoryFingerprint);
+		MeasureAndSave(CForms.frmNServiceIntegrityAdvisorFactoryFingerprint, () => CDrareVex.gblnFactStartupFlg);
 		Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
 		ClickItem("mnuServiceIntegrityAdvisorFieldFingerprint");
-		MeasureAndSave(CForms.frmNServiceIntegrityAdvisorFieldFingerprint);
+		MeasureAndSave(CForms.frmNServiceIntegrityAdvisorFieldFingerprint, () => CDrareVex.gblnStartupFlg);
 		Assert.Contains("File loaded", IntegrityFile("mnuServiceIntegrityAdvisorReadFile", path));
 		return path;
 	}
@@ -305,11 +309,11 @@ public class IntegrityAutoCalTests
 			{
 				string path = FingerprintedFile();
 				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck1");
-				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck1);
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck1, () => CDrareVex.gintCheck1Count == 1);
 				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck2");
-				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck2);
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck2, () => CDrareVex.gintCheck2Count == 1);
 				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck3");
-				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck3);
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck3, () => CDrareVex.gintCheck3Count == 1);
 				string text = File.ReadAllText(path);
 				Assert.Contains("[Integrity Check 1 Data]", text);
 				Assert.Contains("[Integrity Check 2 Data]", text);
@@ -321,7 +325,7 @@ public class IntegrityAutoCalTests
 				Assert.True(MenuEnabled("mnuServiceIntegrityAdvisorPrint"));
 				ClickItem("mnuServiceIntegrityAdvisorPrint");
 				Assert.True(Shown(() => CForms.frmNServiceIntegrityAdvisorPrint), "report");
-				File.Copy(Print(CForms.frmNServiceIntegrityAdvisorPrint), "/tmp/ac/report.pdf", true);
+				Print(CForms.frmNServiceIntegrityAdvisorPrint);
 				// the latest check's result (check 3) is the report's integrity check status
 				Assert.Equal(CDrareVex.gastrCheck3Result[0] == "OK" ? "Pass" : "Fail", app.OnUi(() => Field<string>(CForms.frmNServiceIntegrityAdvisorPrint, "strtIntegrityCheck")));
 				Assert.Equal("None", app.OnUi(() => Field<string>(CForms.frmNServiceIntegrityAdvisorPrint, "strtActiveAlarms")));
