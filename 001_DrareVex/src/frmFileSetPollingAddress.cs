@@ -198,6 +198,8 @@ namespace DrareVex
                 //Set the polling addres and tag
                 CDrareVex.gobjParam[131] = this.txtTag.Text;
                 CDrareVex.gobjParam[61] = this.txtPollingAddress.Text;
+                CDrareVex.gobjParam[63] = this.txtPollingAddress.Text;
+                CDrareVex.gobjParam[64] = CDrareVex.gobjParam[62];
 
                 //Change the cursor shape to wait
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
