@@ -116,4 +116,74 @@ public class FileTests
 			}
 		}
 	}
+
+	[Fact]
+	public void PortSettingsAreSavedAndReadBackAtTheNextStart()
+	{
+		var form = CForms.frmNFilePortSettings;
+		string ini = CFileIO.gstrAppInitFile, saved = File.ReadAllText(ini);
+		try
+		{
+			app.ClickMenu("File", "Port Settings");
+			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form.Visible)), "port settings dialog");
+			// Mono lists /dev/tty* and DetectSerialComm cuts them to "/dev": offer a Windows port name
+			app.OnUi(() =>
+			{
+				var port = Field<ComboBox>(form, "cboCommPort");
+				Console.WriteLine("ports: " + string.Join(",", port.Items.Cast<object>()));
+				port.Items.Add("COM3");
+				port.SelectedItem = "COM3";
+				Field<ComboBox>(form, "cboCommSpeed").SelectedItem = "RS485";
+			});
+			Click(form, "btnOK");
+			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !form.Visible)), "dialog closed");
+			Assert.Contains("CommPort=3", File.ReadAllText(ini));
+			CDrareVex.gstrCommPortName = "COM1";
+			CDrareVex.gulngCommBaudRate = 1200;
+			app.Restart();
+			Assert.Equal("COM3", CDrareVex.gstrCommPortName);
+			Assert.Equal(19200u, CDrareVex.gulngCommBaudRate);
+		}
+		finally
+		{
+			app.OnUi(() => form.Close());
+			File.WriteAllText(ini, saved);
+			CDrareVex.gubytCommPort = 1;
+			CDrareVex.gstrCommPortName = "COM1";
+			CDrareVex.gulngCommBaudRate = 1200;
+		}
+	}
+
+	// The PDF files the cups-pdf printer has written.
+	static string[] PrintedPdfs() => new[] { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), "/var/spool/cups-pdf/ANONYMOUS" }
+		.Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*.pdf")).ToArray();
+
+	[Fact]
+	public void PrintConfigurationPrintsBothPagesToThePrinter()
+	{
+		var form = CForms.frmNFilePrint;
+		using (var link = new XmtrLink(0))
+		{
+			try
+			{
+				app.Connect();
+				Open(form, "File", "Print Configuration");
+				Assert.NotNull(app.OnUi(() => Field<PictureBox>(form, "picPrintPreview").Image));
+				var before = PrintedPdfs();
+				Click(form, "btnPrint");
+				Func<Form> dialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.AcceptButton != null);
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => dialog() != null)), "print dialog: " + app.OnUi(() => string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + "/" + f.Text))));
+				app.Post(() => dialog().AcceptButton.PerformClick());
+				Assert.True(ProgramFixture.WaitFor(() => PrintedPdfs().Except(before).Any(), 90000), "printed PDF");
+				string pdf = PrintedPdfs().Except(before).First();
+				Assert.True(ProgramFixture.WaitFor(() => File.ReadAllText(pdf).Contains("/Count 2"), 10000), "two pages");
+				File.Delete(pdf);
+			}
+			finally
+			{
+				app.OnUi(() => form.CloseForm(null, EventArgs.Empty));
+				app.Disconnect();
+			}
+		}
+	}
 }
