@@ -186,4 +186,110 @@ public class FileTests
 			}
 		}
 	}
+
+	static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+	// Fills Mono's file dialog with a path and presses its Open/Save button.
+	void AnswerFileDialog(string path)
+	{
+		Func<Form> dialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("DialogForm") && All(f).OfType<ComboBox>().Any());
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => dialog() != null)), "file dialog: " + app.OnUi(() => string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().FullName))));
+		app.Post(() =>
+		{
+			var form = dialog();
+			var name = All(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+			name.Text = path;
+			form.AcceptButton.PerformClick();
+		});
+	}
+
+	// The folder information of a new meter (manufacture number and date).
+	void FillManufacture(Form proving, string strDay) => app.OnUi(() =>
+	{
+		Field<RadioButton>(proving, "rdbSelectNew").Checked = true;
+		Field<TextBox>(proving, "txtManufactureNumber").Text = "A1";
+		Field<TextBox>(proving, "txtManufactureDateYear").Text = "2026";
+		Field<TextBox>(proving, "txtManufactureDateMonth").Text = "12";
+		Field<TextBox>(proving, "txtManufactureDateDay").Text = strDay;
+	});
+
+	[Fact]
+	public void ConfigurationSaveOpenAndDeleteFile()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "cfg" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".csv");
+		var proving = CForms.frmNDialogProving;
+		using (var link = new XmtrLink(0))
+		{
+			try
+			{
+				app.Connect();
+				// Save: folder information, all parameters read anew, file
+				app.ClickMenu("File", "Configuration", "Save File");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => proving.Visible)), "folder information dialog");
+				app.OnUi(() =>
+				{
+					Field<RadioButton>(proving, "rdbSelectService").Checked = true;
+					Field<TextBox>(proving, "txtSensorModelAndSensorType").Text = "VMC050A";
+					Field<TextBox>(proving, "txtSensorSerial").Text = "123456";
+					Field<TextBox>(proving, "txtServiceDateYear").Text = "2026";
+					Field<TextBox>(proving, "txtServiceDateMonth").Text = "12";
+					Field<TextBox>(proving, "txtServiceDateDay").Text = "10";
+					Field<RadioButton>(proving, "rdbBefore").Checked = true;
+				});
+				Click(proving, "btnOK");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNFileUpload.Visible)), "reading dialog");
+				Click(CForms.frmNFileUpload, "btnOK");
+				AnswerFileDialog(path);
+				Assert.Contains("File created", app.AnswerMessageBox(120000));
+				Assert.Equal("123456", CDrareVex.gobjParam[7007]);
+				Assert.Contains("Tag=FT-101", File.ReadAllText(path));
+
+				// Open: the file's values come back into the parameters
+				CDrareVex.gobjParam[131] = "CHANGED";
+				app.ClickMenu("File", "Configuration", "Open File");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => proving.Visible)), "folder information dialog");
+				FillManufacture(proving, "10");
+				Click(proving, "btnOK");
+				AnswerFileDialog(path);
+				Assert.Contains("File loaded", app.AnswerMessageBox());
+				Assert.Equal("FT-101", Convert.ToString(CDrareVex.gobjParam[131]).Trim());
+				Assert.Equal(path, CDrareVex.gstrDLFileName);
+
+				// Delete: asks, then removes the file
+				app.ClickMenu("File", "Configuration", "Delete File");
+				AnswerFileDialog(path);
+				Assert.Contains("Delete the file", app.AnswerMessageBox());
+				Assert.True(ProgramFixture.WaitFor(() => !File.Exists(path)), "file deleted");
+			}
+			finally
+			{
+				app.Disconnect();
+				File.Delete(path);
+			}
+		}
+	}
+
+	[Fact]
+	public void OpenFileRejectsAFileWithoutTheFixedItems()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "bad" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".csv");
+		File.WriteAllText(path, "[AppInfo]\nTag=X\n");
+		var proving = CForms.frmNDialogProving;
+		try
+		{
+			app.ClickMenu("File", "Configuration", "Open File");
+			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => proving.Visible)), "folder information dialog");
+			Assert.False(app.OnUi(() => Field<Button>(proving, "btnOK").Enabled));
+			FillManufacture(proving, "");
+			Assert.False(app.OnUi(() => Field<Button>(proving, "btnOK").Enabled));
+			app.OnUi(() => Field<TextBox>(proving, "txtManufactureDateDay").Text = "10");
+			Click(proving, "btnOK");
+			AnswerFileDialog(path);
+			Assert.Contains("Invalid item exist", app.AnswerMessageBox());
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
 }

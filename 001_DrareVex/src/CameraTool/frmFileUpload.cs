@@ -512,6 +512,24 @@ public class frmFileUpload : System.Windows.Forms.Form
 		}
 	}
 	
+	public bool StartProcess(ushort uintBuf)
+	{
+		uintFormIDBuf = uintBuf;
+		blnFileSaveOK = false;
+		blnUploadOK = false;
+		
+		btnOK.Visible = true;
+		btnOK.Enabled = true;
+		btnCancel.Visible = true;
+		btnCancel.Enabled = true;
+		btnFail.Visible = false;
+		pgbConnect.Visible = false;
+		
+		ShowDialog();
+		
+		return (uintFormIDBuf == 5) ? blnFileSaveOK : blnUploadOK;
+	}
+	
 	public void CloseForm(System.Object eventSender, System.EventArgs eventArgs)
 	{
 		CHart cmdHart = null;
