@@ -292,4 +292,41 @@ public class FileTests
 			File.Delete(path);
 		}
 	}
+
+	[Fact]
+	public void UploadFileWritesTheFileToTheTransmitter()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "up" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".csv");
+		var upload = CForms.frmNFileDBDownload;
+		using (var link = new XmtrLink(0))
+		{
+			try
+			{
+				app.Connect();
+				app.OnUi(() => { CDrareVex.gobjParam[131] = "UPLOADED"; new CFileIO().PutParameterInfo(path); });
+				app.ClickMenu("File", "Configuration", "Upload File");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNDialogProving.Visible)), "folder information dialog");
+				Assert.Equal("Download", app.OnUi(() => CForms.frmNDialogProving.Text));
+				FillManufacture(CForms.frmNDialogProving, "10");
+				Click(CForms.frmNDialogProving, "btnOK");
+				AnswerFileDialog(path);
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(upload, "btnComplete").Visible), 120000),
+					"upload completed: " + app.OnUi(() => Field<Label>(upload, "lblCommentA").Text) + "\n" + link.Transcript);
+				Assert.Contains("TX cmd=137 rc=0", link.Transcript);
+				Assert.Contains("TX cmd=157 rc=0", link.Transcript);
+				Assert.DoesNotContain(" rc=64 ", link.Transcript.Replace("\n", " \n"));
+				Click(upload, "btnComplete");
+				app.Disconnect();
+				CDrareVex.gobjParam[131] = null;
+				app.Connect();
+				Assert.Equal("UPLOADED", Convert.ToString(CDrareVex.gobjParam[131]).Trim());
+			}
+			finally
+			{
+				app.OnUi(() => upload.CloseForm(null, EventArgs.Empty));
+				app.Disconnect();
+				File.Delete(path);
+			}
+		}
+	}
 }

@@ -6,7 +6,7 @@ namespace DrareVex
 {
 	public partial class frmMDIMain : System.Windows.Forms.Form
 	{
-		//File > Configuration > Open / Save / Delete File
+		//File > Configuration > Open / Save / Delete File, Upload File (to the transmitter)
 		private void StartFileProcess(object sender)
 		{
 			CFileIO objFileIO = new CFileIO();
@@ -16,11 +16,11 @@ namespace DrareVex
 			string strFolder = null;
 			string strFileName = "";
 
-			if (sender == mnuFileDatabaseOpen || sender == mnuFileDatabaseSave)
+			if (sender != mnuFileDatabaseDelete)
 			{
 				//フォルダ情報（製造 / サービス）の入力
 				CDrareVex.gobjParam[7001] = null;
-				CForms.frmNDialogProving.StartProcess((ushort)((sender == mnuFileDatabaseOpen) ? 4 : 5));
+				CForms.frmNDialogProving.StartProcess((ushort)((sender == mnuFileDatabaseSave) ? 5 : (sender == mnuFileDatabaseDownload) ? 7 : 4));
 				if (!CDrareVex.gblnProcessOK)
 				{
 					return;
@@ -32,7 +32,7 @@ namespace DrareVex
 				}
 				else
 				{
-					strFolder = (sender == mnuFileDatabaseOpen) ? CDrareVex.gstrServiceOpenPath : CDrareVex.gstrServiceSaveBeforePath;
+					strFolder = (sender == mnuFileDatabaseSave) ? CDrareVex.gstrServiceSaveBeforePath : CDrareVex.gstrServiceOpenPath;
 					strFileName = CDrareVex.gobjParam[7006] + "-" + CDrareVex.gobjParam[7007] + "." + CDrareVex.gobjParam[7008] + "-" + CDrareVex.gobjParam[7009] + "-" + CDrareVex.gobjParam[7010] + ".csv";
 				}
 			}
@@ -75,6 +75,12 @@ namespace DrareVex
 				}
 				CDrareVex.gstrDLFileName = objFileDlg.FileName;
 				objControls.ShowMsgBoxConfirmOK(2103, strTitle);
+			}
+			else if (sender == mnuFileDatabaseDownload)
+			{
+				//ファイルの値を変換器に書き込む
+				CDrareVex.gstrDLFileName = objFileDlg.FileName;
+				CForms.frmNFileDBDownload.StartDownloading();
 			}
 			else if (objControls.ShowMsgBoxConfirmOK(1999, strTitle))
 			{

@@ -56,8 +56,7 @@ namespace DrareVex
 			else if (sender == mnuFileSetPollingAddress) CForms.frmNFileSetPollingAddress.StartProcess();
 			else if (sender == mnuFileDisconnect) CForms.frmNFileDisconnect.StartProcess();
 			else if (sender == mnuFileOperationMode) CForms.frmNFileOperationMode.StartProcess();
-			else if (sender == mnuFileDatabaseOpen || sender == mnuFileDatabaseSave || sender == mnuFileDatabaseDelete) StartFileProcess(sender);
-			else if (sender == mnuFileDatabaseDownload) CForms.frmNFileDBDownload.StartProcess();
+			else if (sender == mnuFileDatabaseOpen || sender == mnuFileDatabaseSave || sender == mnuFileDatabaseDelete || sender == mnuFileDatabaseDownload) StartFileProcess(sender);
 			else if (sender == mnuFilePrint) CForms.frmNFilePrint.StartProcess((short)CDrareVex.gubytEdition);
 			else if (sender == mnuFilePortSettings) CForms.frmNFilePortSettings.StartProcess();
 			else if (sender == mnuFileExit) CForms.frmNFileExit.StartProcess();
