@@ -329,4 +329,37 @@ public class FileTests
 			}
 		}
 	}
+
+	[Fact]
+	public void ProfessionalEditionSelectsTheEditionToPrintAfterThePreview()
+	{
+		var print = CForms.frmNFilePrint;
+		var select = CForms.frmNFilePrintSelect;
+		using (var link = new XmtrLink(0))
+		{
+			try
+			{
+				CDrareVex.gubytEdition = 1;
+				app.Connect();
+				Open(print, "File", "Print Configuration");
+				Assert.Equal((short)1, app.OnUi(() => Field<short>(print, "intPrintEdition")));
+				Click(print, "btnCancel");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => select.Visible && !print.Visible)), "edition selection");
+				app.OnUi(() => Field<RadioButton>(select, "rdbStandard").Checked = true);
+				Click(select, "btnOK");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => print.Visible && !select.Visible)), "standard preview");
+				Assert.Equal((short)0, app.OnUi(() => Field<short>(print, "intPrintEdition")));
+				Click(print, "btnCancel");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => select.Visible)), "edition selection");
+				Click(select, "btnCancel");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !select.Visible && !print.Visible)), "closed");
+			}
+			finally
+			{
+				CDrareVex.gubytEdition = 0;
+				app.OnUi(() => { print.CloseForm(null, EventArgs.Empty); select.CloseForm(null, EventArgs.Empty); });
+				app.Disconnect();
+			}
+		}
+	}
 }
