@@ -40,7 +40,7 @@ public class FileTests
 				Assert.Contains("write [63] = 04 (read back as [61])", link.Transcript);
 				Assert.Equal("4", app.OnUi(() => Field<TextBox>(form, "txtPollingAddress").Text));
 				app.OnUi(() => form.CloseForm(null, EventArgs.Empty));
-				app.Connect();
+				try { app.Connect(); } catch { Console.WriteLine(link.Transcript); throw; }
 				Assert.Equal(4, Convert.ToInt32(CDrareVex.gobjParam[61]));
 			}
 			finally
@@ -130,7 +130,6 @@ public class FileTests
 			app.OnUi(() =>
 			{
 				var port = Field<ComboBox>(form, "cboCommPort");
-				Console.WriteLine("ports: " + string.Join(",", port.Items.Cast<object>()));
 				port.Items.Add("COM3");
 				port.SelectedItem = "COM3";
 				Field<ComboBox>(form, "cboCommSpeed").SelectedItem = "RS485";
