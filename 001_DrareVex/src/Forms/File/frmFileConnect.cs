@@ -156,6 +156,11 @@ namespace DrareVex
 		/// </summary>
 		public void SearchPollingAddressDisplay()
 		{
+			//Not searching from this form (the form is not shown)
+			if (!this.IsHandleCreated)
+			{
+				return;
+			}
 			if (this.InvokeRequired)
 			{
 				this.Invoke(new dgtSearchPollingAddressDisplay(this.SearchPollingAddressDisplay));
