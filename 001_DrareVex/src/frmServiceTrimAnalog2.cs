@@ -1077,7 +1077,7 @@ namespace DrareVex
 			//調整開始ボタンが押されたとき
 			if (blnTrimStart == true)
 			{
-				CDrareVex.gobjParam[3662] = 2141192192;
+				CDrareVex.gobjParam[3662] = BitConverter.ToSingle(BitConverter.GetBytes(2141192192), 0);
 				SetSendCommand(8, 1);	
 			}
 			else

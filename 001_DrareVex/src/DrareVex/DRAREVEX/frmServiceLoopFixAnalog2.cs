@@ -276,7 +276,7 @@ namespace DrareVex
 			CControls controls = null;
 			controls = new CControls();
 			this.blnFixStop = true;
-			CDrareVex.gobjParam[3662] = 2141192192;
+			CDrareVex.gobjParam[3662] = BitConverter.ToSingle(BitConverter.GetBytes(2141192192), 0);
 			this.Cursor = Cursors.WaitCursor;
 			controls.EnableControls(this, false);
 			this.SetSendCommand(1, 1);
@@ -533,7 +533,7 @@ namespace DrareVex
 			if ((Convert.ToByte(CDrareVex.gobjParam[4812]) & 2) != 0)
 			{
 				this.blnFixStop = true;
-				CDrareVex.gobjParam[3662] = 2141192192;
+				CDrareVex.gobjParam[3662] = BitConverter.ToSingle(BitConverter.GetBytes(2141192192), 0);
 				this.SetSendCommand(1, 1);
 			}
 		}

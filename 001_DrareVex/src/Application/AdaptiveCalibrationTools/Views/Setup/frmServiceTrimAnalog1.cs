@@ -1093,7 +1093,7 @@ namespace DrareVex
             CDrareVex.frmNMDIMain.EnableMenuBar(uintFormID, true);
             if (blnTrimStart == true)
             {
-                CDrareVex.gobjParam[3661] = 2141192192;
+                CDrareVex.gobjParam[3661] = BitConverter.ToSingle(BitConverter.GetBytes(2141192192), 0);
 
                 SetSendCommand(8, 1);
             }

@@ -319,7 +319,7 @@ namespace DrareVex
 
             blnFixStop = true;
 
-            CDrareVex.gobjParam[3661] = 0x7FA00000;
+            CDrareVex.gobjParam[3661] = BitConverter.ToSingle(BitConverter.GetBytes(0x7FA00000), 0);
 
             this.Cursor = Cursors.WaitCursor;
             objCommon.EnableControls(this, false);
@@ -640,7 +640,7 @@ namespace DrareVex
             if ((Convert.ToByte(CDrareVex.gobjParam[4812]) & 0x01) != 0)
             {
                 blnFixStop = true;
-                CDrareVex.gobjParam[3661] = 0x7FA00000;
+                CDrareVex.gobjParam[3661] = BitConverter.ToSingle(BitConverter.GetBytes(0x7FA00000), 0);
                 SetSendCommand(1, 1);
 
             }
