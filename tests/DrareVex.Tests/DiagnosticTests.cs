@@ -89,7 +89,6 @@ public class DiagnosticTests
 			}
 			finally
 			{
-				System.IO.File.WriteAllText("/tmp/diagx/" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".log", link.Transcript);
 				app.Disconnect();
 			}
 		}
@@ -115,7 +114,6 @@ public class DiagnosticTests
 			}
 			finally
 			{
-				System.IO.File.WriteAllText("/tmp/diagx/" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".log", link.Transcript);
 				app.Disconnect();
 			}
 		}
@@ -172,6 +170,7 @@ public class DiagnosticTests
 				Close(po2);
 
 				var so = Open(CForms.frmNServiceLoopFixStatusOut, "Loop Test", "Override: Status Output");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((RadioButton)Find(so, "rdbStatusOutputOff")).Checked)), "status output read (closed)");
 				Check(so, "rdbStatusOutputOn");
 				Click(so, "btnStart");
 				app.AnswerMessageBox();
@@ -187,7 +186,6 @@ public class DiagnosticTests
 			}
 			finally
 			{
-				System.IO.File.WriteAllText("/tmp/diagx/" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".log", link.Transcript);
 				app.Disconnect();
 			}
 		}
@@ -234,7 +232,6 @@ public class DiagnosticTests
 			}
 			finally
 			{
-				System.IO.File.WriteAllText("/tmp/diagx/" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".log", link.Transcript);
 				app.Disconnect();
 			}
 		}
@@ -269,7 +266,35 @@ public class DiagnosticTests
 			}
 			finally
 			{
-				System.IO.File.WriteAllText("/tmp/diagx/" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".log", link.Transcript);
+				app.Disconnect();
+			}
+		}
+	}
+
+	// The override level must be a number (empty, text or an exponent over 30 are refused) before anything is sent.
+	[Theory]
+	[InlineData("")]
+	[InlineData("abc")]
+	[InlineData("1E99")]
+	public void OverrideRefusesAnInvalidLevel(string level)
+	{
+		using (var link = new XmtrLink())
+		{
+			app.Connect();
+			try
+			{
+				var ao1 = Open(CForms.frmNServiceLoopFixAnalog1, "Loop Test", "Override: Analog Output 1");
+				Check(ao1, "rdbOther");
+				Set(ao1, "txtPVLevel", level);
+				Click(ao1, "btnStart");
+				Assert.NotNull(app.AnswerMessageBox());
+				Idle(ao1, "btnStart");
+				Assert.False(app.OnUi(() => Find(ao1, "btnStop").Enabled));
+				Assert.DoesNotContain("RX cmd=66", link.Transcript);
+				Close(ao1);
+			}
+			finally
+			{
 				app.Disconnect();
 			}
 		}
