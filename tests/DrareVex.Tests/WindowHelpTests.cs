@@ -68,7 +68,7 @@ public class WindowHelpTests
 		try
 		{
 			app.Restart();
-			Assert.True(app.OnUi(() => CForms.frmNDebug.Visible));
+			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNDebug.Visible)), "trace window");
 			using (var link = new XmtrLink())
 			{
 				app.OnUi(() => new CComm().SetCommPort());
