@@ -12,7 +12,7 @@ public class CalibrationTests
 	readonly ProgramFixture app;
 	public CalibrationTests(ProgramFixture app) { this.app = app; }
 
-	static T Field<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+	static T Field<T>(Form f, string name) => ProgramFixture.Field<T>(f, name);
 
 	string Text(Form f, string name) => app.OnUi(() => Field<Control>(f, name).Text);
 

@@ -14,7 +14,7 @@ public class FileTests
 
 	// A control of a form by its field name.
 	static T Field<T>(object form, string name) =>
-		(T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+		ProgramFixture.Field<T>(form, name);
 
 	void Click(Form form, string button) => app.Post(() => Field<Button>(form, button).PerformClick());
 

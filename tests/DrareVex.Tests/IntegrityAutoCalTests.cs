@@ -13,7 +13,7 @@ public class IntegrityAutoCalTests
 	public IntegrityAutoCalTests(ProgramFixture app) { this.app = app; }
 
 	static T Field<T>(object o, string name) =>
-		(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+		ProgramFixture.Field<T>(o, name);
 
 	string Text(Form f, string name) => app.OnUi(() => Field<Control>(f, name).Text);
 
@@ -354,11 +354,6 @@ public class IntegrityAutoCalTests
 	[InlineData("frmNServiceIntegrityAdvisorPrint", 48)]
 	public void AnErrorResponseCodeShowsItsMessageAndEnablesTheForm(string strForm, byte ubytCmdNo)
 	{
-		var frm = (Form)typeof(CForms).GetField(strForm).GetValue(null);
-		var recv = frm.GetType().GetMethod("ReceiveData", BindingFlags.NonPublic | BindingFlags.Instance);
-		app.OnUi(() => { frm.Cursor = Cursors.WaitCursor; new CControls().EnableControls(frm, false); });
-		app.Post(() => recv.Invoke(frm, new object[] { (byte)0, ubytCmdNo, (byte)7 }));
-		Assert.Contains("In write-protect mode.", app.AnswerMessageBox());
-		Assert.True(app.OnUi(() => frm.Cursor == Cursors.Default && Field<Button>(frm, "btnCancel").Enabled));
+		app.AssertErrorResponseReleases(strForm, ubytCmdNo);
 	}
 }

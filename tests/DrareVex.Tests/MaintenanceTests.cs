@@ -13,7 +13,7 @@ public class MaintenanceTests
 
 	// A control of a form by its field name.
 	static T Ctl<T>(Form frm, string name) where T : Control =>
-		(T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(frm);
+		ProgramFixture.Field<T>(frm, name);
 
 	string Text(Form frm, string name) => app.OnUi(() => Ctl<Control>(frm, name).Text);
 
@@ -324,11 +324,6 @@ public class MaintenanceTests
 	[InlineData("frmNMainteMasterReset", 209)]
 	public void AnErrorResponseCodeShowsItsMessageAndEnablesTheForm(string strForm, byte ubytCmdNo)
 	{
-		var frm = (Form)typeof(CForms).GetField(strForm).GetValue(null);
-		var recv = frm.GetType().GetMethod("ReceiveData", BindingFlags.NonPublic | BindingFlags.Instance);
-		app.OnUi(() => { frm.Cursor = Cursors.WaitCursor; new CControls().EnableControls(frm, false); });
-		app.Post(() => recv.Invoke(frm, new object[] { (byte)0, ubytCmdNo, (byte)7 }));
-		Assert.Contains("In write-protect mode.", app.AnswerMessageBox());
-		Assert.True(app.OnUi(() => frm.Cursor == Cursors.Default && Ctl<Button>(frm, "btnCancel").Enabled));
+		app.AssertErrorResponseReleases(strForm, ubytCmdNo);
 	}
 }

@@ -14,7 +14,7 @@ public class ProcessTests
 	public ProcessTests(ProgramFixture app) { this.app = app; }
 
 	static object Field(object o, string name) =>
-		o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+		ProgramFixture.Field<object>(o, name);
 
 	string Text(Form f, string control) => app.OnUi(() => ((Control)Field(f, control)).Text);
 

@@ -40,6 +40,21 @@ public sealed class ProgramFixture : IDisposable
 	// Runs a, which may open a modal dialog, without waiting for it.
 	public void Post(Action a) => Main.BeginInvoke(a);
 
+	// A form's field (control) by its name.
+	public static T Field<T>(object o, string name) =>
+		(T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(o);
+
+	// A reply with response code 7 (write protect) to a form's command shows its message and gives the form back.
+	public void AssertErrorResponseReleases(string strForm, byte ubytCmdNo)
+	{
+		var frm = (Form)typeof(CForms).GetField(strForm).GetValue(null);
+		var recv = frm.GetType().GetMethod("ReceiveData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		OnUi(() => { frm.Cursor = Cursors.WaitCursor; new CControls().EnableControls(frm, false); });
+		Post(() => recv.Invoke(frm, new object[] { (byte)0, ubytCmdNo, (byte)7 }));
+		Assert.Contains("In write-protect mode.", AnswerMessageBox());
+		Assert.True(OnUi(() => frm.Cursor == Cursors.Default && Field<Button>(frm, "btnCancel").Enabled));
+	}
+
 	public static bool WaitFor(Func<bool> cond, int ms = 20000)
 	{
 		var sw = Stopwatch.StartNew();
@@ -160,10 +175,10 @@ public sealed class XmtrLink : PtyPair
 	readonly Process standIn;
 	readonly StringBuilder transcript = new StringBuilder();
 
-	public XmtrLink(int address = 0)
+	public XmtrLink(int address = 0, string linkData = null)
 	{
 		string root = ProgramFixture.Root;
-		var psi = new ProcessStartInfo("mono", $"\"{root}/stubs/XmtrStandIn/bin/Debug/net48/XmtrStandIn.exe\" \"{FarPath}\" \"{root}/LinkData\" \"{root}/stubs/XmtrStandIn/initial.txt\" --address {address}")
+		var psi = new ProcessStartInfo("mono", $"\"{root}/stubs/XmtrStandIn/bin/Debug/net48/XmtrStandIn.exe\" \"{FarPath}\" \"{linkData ?? root + "/LinkData"}\" \"{root}/stubs/XmtrStandIn/initial.txt\" --address {address}")
 		{ UseShellExecute = false, RedirectStandardOutput = true };
 		psi.EnvironmentVariables.Remove("LD_PRELOAD");
 		standIn = Process.Start(psi);

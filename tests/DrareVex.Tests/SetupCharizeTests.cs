@@ -16,17 +16,28 @@ public class SetupCharizeTests
 	public SetupCharizeTests(ProgramFixture app) { this.app = app; }
 
 	// Waits until the link has been quiet for a while (the form's commands are done).
-	static void Quiet(PtyPair link)
+	static void Quiet(XmtrLink link)
 	{
 		string last;
 		var sw = Stopwatch.StartNew();
 		do { last = Text(link); Thread.Sleep(1000); } while (Text(link) != last && sw.ElapsedMilliseconds < 60000);
 	}
 
-	static string Text(PtyPair link) => link is XmtrLink x ? x.Transcript : ((StandInWithout)link).Transcript;
+	static string Text(XmtrLink link) => link.Transcript;
+
+	// The link data without the rows of some commands: the stand-in answers them with response code 64.
+	static string LinkDataWithout(params int[] commands)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "linkdata" + Guid.NewGuid().ToString("N").Substring(0, 8));
+		Directory.CreateDirectory(dir);
+		foreach (string file in Directory.GetFiles(Path.Combine(ProgramFixture.Root, "LinkData")))
+			File.WriteAllLines(Path.Combine(dir, Path.GetFileName(file)), File.ReadAllLines(file)
+				.Where(l => !(Path.GetFileName(file).StartsWith("LinkTx") || Path.GetFileName(file).StartsWith("LinkRx")) || !commands.Any(c => l.StartsWith(c + ","))));
+		return dir;
+	}
 
 	// Opens a form through its menu item and waits for its reads.
-	Form Open(PtyPair link, Func<Form> form, params string[] menu)
+	Form Open(XmtrLink link, Func<Form> form, params string[] menu)
 	{
 		app.ClickMenu(menu);
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form() != null && form().Visible)), string.Join(" > ", menu));
@@ -42,7 +53,7 @@ public class SetupCharizeTests
 	void Select(Form f, string name, int index) => app.OnUi(() => ((ComboBox)f.Controls.Find(name, true)[0]).SelectedIndex = index);
 
 	// Clicks OK and answers every message box (Yes/OK) until the link is quiet; returns the boxes' texts.
-	List<string> Ok(PtyPair link, Form f)
+	List<string> Ok(XmtrLink link, Form f)
 	{
 		app.Post(() => ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick());
 		var texts = new List<string>();
@@ -313,7 +324,7 @@ public class SetupCharizeTests
 	[Fact]
 	public void ResponseCodeErrorIsShown()
 	{
-		using (var link = new StandInWithout(231))
+		using (var link = new XmtrLink(0, LinkDataWithout(231)))
 		{
 			app.Connect();
 			try
@@ -331,38 +342,5 @@ public class SetupCharizeTests
 				app.Disconnect();
 			}
 		}
-	}
-}
-
-// The transmitter stand-in on link data without the rows of some commands: it answers them with response code 64.
-public sealed class StandInWithout : PtyPair
-{
-	readonly Process standIn;
-	readonly System.Text.StringBuilder transcript = new System.Text.StringBuilder();
-	readonly string dir = Path.Combine(Path.GetTempPath(), "linkdata" + Guid.NewGuid().ToString("N").Substring(0, 8));
-
-	public StandInWithout(params int[] commands)
-	{
-		string root = ProgramFixture.Root;
-		Directory.CreateDirectory(dir);
-		foreach (string file in Directory.GetFiles(Path.Combine(root, "LinkData")))
-			File.WriteAllLines(Path.Combine(dir, Path.GetFileName(file)), File.ReadAllLines(file)
-				.Where(l => !(Path.GetFileName(file).StartsWith("LinkTx") || Path.GetFileName(file).StartsWith("LinkRx")) || !commands.Any(c => l.StartsWith(c + ","))));
-		var psi = new ProcessStartInfo("mono", $"\"{root}/stubs/XmtrStandIn/bin/Debug/net48/XmtrStandIn.exe\" \"{FarPath}\" \"{dir}\" \"{root}/stubs/XmtrStandIn/initial.txt\"")
-		{ UseShellExecute = false, RedirectStandardOutput = true };
-		psi.EnvironmentVariables.Remove("LD_PRELOAD");
-		standIn = Process.Start(psi);
-		standIn.OutputDataReceived += (s, e) => { lock (transcript) transcript.AppendLine(e.Data); };
-		standIn.BeginOutputReadLine();
-		Assert.True(ProgramFixture.WaitFor(() => Transcript.Contains("pty open"), 20000), "stand-in ready");
-	}
-
-	public string Transcript { get { lock (transcript) return transcript.ToString(); } }
-
-	public override void Dispose()
-	{
-		base.Dispose();
-		try { standIn.Kill(); standIn.WaitForExit(5000); } catch (InvalidOperationException) { }
-		Directory.Delete(dir, true);
 	}
 }
