@@ -177,11 +177,15 @@ public class IntegrityAutoCalTests
 	// Integrity Advisor > Create New File or Load File with a file name; returns the message shown.
 	string IntegrityFile(string item, string path)
 	{
+		// the file in use is cleared first, so that the wait below sees this file taken (also when it is loaded again)
+		string before = CDrareVex.gstrBenchmarkFile;
+		CDrareVex.gstrBenchmarkFile = "";
 		ClickItem(item);
 		AnswerFileDialog(path);
 		string text = app.AnswerMessageBox();
 		// the menu states follow the message: wait till the file is taken
 		if (text != null && text.Contains("File ")) Assert.True(ProgramFixture.WaitFor(() => CDrareVex.gstrBenchmarkFile == path), "file taken");
+		else CDrareVex.gstrBenchmarkFile = before;
 		app.OnUi(() => { });
 		return text;
 	}
