@@ -120,36 +120,55 @@ public class FileTests
 	[Fact]
 	public void PortSettingsAreSavedAndReadBackAtTheNextStart()
 	{
-		var form = CForms.frmNFilePortSettings;
 		string ini = CFileIO.gstrAppInitFile, saved = File.ReadAllText(ini);
-		try
+		// a port the system lists under a name that is not COMn: here a link to the stand-in's end of the pty pair
+		const string strListed = "/dev/ttyUSB97";
+		void ChoosePort(string strPort, string strSpeed)
 		{
+			var form = CForms.frmNFilePortSettings;
 			app.ClickMenu("File", "Port Settings");
 			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form.Visible)), "port settings dialog");
-			// Mono lists /dev/tty* and DetectSerialComm cuts them to "/dev": offer a Windows port name
 			app.OnUi(() =>
 			{
 				var port = Field<ComboBox>(form, "cboCommPort");
-				port.Items.Add("COM3");
-				port.SelectedItem = "COM3";
-				Field<ComboBox>(form, "cboCommSpeed").SelectedItem = "RS485";
+				if (strPort.StartsWith("COM")) port.Items.Add(strPort);
+				Assert.Contains(strPort, port.Items.Cast<string>());
+				port.SelectedItem = strPort;
+				Field<ComboBox>(form, "cboCommSpeed").SelectedItem = strSpeed;
 			});
 			Click(form, "btnOK");
 			Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !form.Visible)), "dialog closed");
-			Assert.Contains("CommPort=3", File.ReadAllText(ini));
-			CDrareVex.gstrCommPortName = "COM1";
-			CDrareVex.gulngCommBaudRate = 1200;
-			app.Restart();
-			Assert.Equal("COM3", CDrareVex.gstrCommPortName);
-			Assert.Equal(19200u, CDrareVex.gulngCommBaudRate);
 		}
-		finally
+		using (var link = new XmtrLink())
 		{
-			app.OnUi(() => form.Close());
-			File.WriteAllText(ini, saved);
-			CDrareVex.gubytCommPort = 1;
-			CDrareVex.gstrCommPortName = "COM1";
-			CDrareVex.gulngCommBaudRate = 1200;
+			try
+			{
+				System.Diagnostics.Process.Start("ln", "-sf " + link.ComPath + " " + strListed).WaitForExit();
+				ChoosePort(strListed, "HART");
+				Assert.Contains("CommPort=" + strListed, File.ReadAllText(ini));
+				app.Restart();
+				Assert.Equal(strListed, CDrareVex.gstrCommPortName);
+				app.Connect();
+				app.Disconnect();
+
+				// COMn names are kept as their number
+				ChoosePort("COM3", "RS485");
+				Assert.Contains("CommPort=3", File.ReadAllText(ini));
+				CDrareVex.gstrCommPortName = "COM1";
+				CDrareVex.gulngCommBaudRate = 1200;
+				app.Restart();
+				Assert.Equal("COM3", CDrareVex.gstrCommPortName);
+				Assert.Equal(19200u, CDrareVex.gulngCommBaudRate);
+			}
+			finally
+			{
+				app.OnUi(() => CForms.frmNFilePortSettings.Close());
+				File.Delete(strListed);
+				File.WriteAllText(ini, saved);
+				CDrareVex.gubytCommPort = 1;
+				CDrareVex.gstrCommPortName = "COM1";
+				CDrareVex.gulngCommBaudRate = 1200;
+			}
 		}
 	}
 
@@ -242,8 +261,11 @@ public class FileTests
 				Assert.Contains("File created", app.AnswerMessageBox(120000));
 				Assert.Equal("123456", CDrareVex.gobjParam[7007]);
 				Assert.Contains("Tag=FT-101", File.ReadAllText(path));
+				Assert.Contains("PollingAddress=0", File.ReadAllText(path));
 
-				// Open: the file's values come back into the parameters
+				// Open: the file's values come back into the parameters, but not its polling address (another than the connection's)
+				var latin1 = System.Text.Encoding.GetEncoding(28591);
+				File.WriteAllText(path, File.ReadAllText(path, latin1).Replace("PollingAddress=0", "PollingAddress=7"), latin1);
 				CDrareVex.gobjParam[131] = "CHANGED";
 				app.ClickMenu("File", "Configuration", "Open File");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => proving.Visible)), "folder information dialog");
@@ -252,6 +274,7 @@ public class FileTests
 				AnswerFileDialog(path);
 				Assert.Contains("File loaded", app.AnswerMessageBox());
 				Assert.Equal("FT-101", Convert.ToString(CDrareVex.gobjParam[131]).Trim());
+				Assert.Equal("0", Convert.ToString(CDrareVex.gobjParam[61]));
 				Assert.Equal(path, CDrareVex.gstrDLFileName);
 
 				// Delete: asks, then removes the file

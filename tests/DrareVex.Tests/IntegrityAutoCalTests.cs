@@ -285,10 +285,10 @@ public class IntegrityAutoCalTests
 
 				Assert.False(MenuEnabled("mnuServiceIntegrityAdvisorFieldFingerprint"));
 
-				// the reference values beside check 1 (its [Reference value] button is hidden: opened as the button does)
-				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck1");
+				// the reference values beside Integrity Check 2 (its [Reference value] button is hidden: opened as the button does)
+				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck2");
 				var check = CForms.frmNServiceIntegrityAdvisorIntegrityCheck1;
-				Assert.True(Shown(() => check), "check 1");
+				Assert.True(Shown(() => check), "check 2");
 				var refv = CForms.frmNServiceIntegrityAdvisorRefValue;
 				app.OnUi(() => refv.StartProcess(1));
 				Assert.True(Shown(() => refv), "reference values");
@@ -312,10 +312,15 @@ public class IntegrityAutoCalTests
 			try
 			{
 				string path = FingerprintedFile();
+				// each menu item opens the form titled as the item
 				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck1");
-				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck1, () => CDrareVex.gintCheck1Count == 1);
-				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck2");
+				Assert.True(Shown(() => CForms.frmNServiceIntegrityAdvisorIntegrityCheck2), "Integrity Check 1");
+				Assert.Equal("Integrity Check 1", app.OnUi(() => CForms.frmNServiceIntegrityAdvisorIntegrityCheck2.Text));
 				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck2, () => CDrareVex.gintCheck2Count == 1);
+				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck2");
+				Assert.True(Shown(() => CForms.frmNServiceIntegrityAdvisorIntegrityCheck1), "Integrity Check 2");
+				Assert.Equal("Integrity Check 2", app.OnUi(() => CForms.frmNServiceIntegrityAdvisorIntegrityCheck1.Text));
+				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck1, () => CDrareVex.gintCheck1Count == 1);
 				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck3");
 				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck3, () => CDrareVex.gintCheck3Count == 1);
 				string text = File.ReadAllText(path);

@@ -202,6 +202,11 @@ public class ProcessTests
 				Assert.Contains("File Saved", app.AnswerMessageBox());
 				string[] lines = File.ReadAllLines(file);
 				Assert.Contains("0.2513,0.2498,142.350,2.315,0.8425", lines.Last());
+				// the toolbar's chart buttons open and close their charts as the menu items do
+				app.OnUi(() => ((ToolStripButton)Field(ProgramFixture.Main, "tbtChartDriveFreq")).PerformClick());
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNProcessChart4SDriveFreq.Visible)), "drive frequency chart");
+				app.OnUi(() => ((ToolStripButton)Field(ProgramFixture.Main, "tbtChartAmp")).PerformClick());
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !chart.Visible)), "pickoff chart closed");
 				app.ClickMenu("Process Variables", "Chart and Recording 2", "Active");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !chart.Visible)), "charts closed");
 			}

@@ -73,8 +73,11 @@ public class SetupOutputTests
 			Assert.Equal(Convert.ToSingle(CDrareVex.gobjParam[3553]), float.Parse(app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 3).Text)), 2);
 			app.OnUi(() => Ctl<ComboBox>(f, "acboUnit", 2).SelectedIndex = 3);
 			app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 3).Text = "2.5");
+			app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 0).Text = "1.2");
 			WriteAndWait(link, f, "write [3553] = 40 20 00 00");
 			Assert.Contains("write [3533] = 5C", link.Transcript);
+			Assert.Contains("write [3551] = 3F 99 99 9A", link.Transcript);
+			Assert.Equal("1.20", app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 0).Text));
 			Assert.Equal("kg/m3", app.OnUi(() => Ctl<ComboBox>(f, "acboUnit", 2).Text));
 			Assert.Equal("2.50", app.OnUi(() => Ctl<TextBox>(f, "atxtDamp", 3).Text));
 		}, "Setup", "Device Variables");

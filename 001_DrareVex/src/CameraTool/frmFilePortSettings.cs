@@ -165,7 +165,10 @@ public class frmFilePortSettings : System.Windows.Forms.Form
 		cmdFileIO = new CFileIO();
 		
 		CDrareVex.gblnCommPortOpen = false;
-		CDrareVex.gubytCommPort = byte.Parse(cboCommPort.Text.Substring(3));
+		if (cboCommPort.Text.StartsWith("COM"))
+		{
+			CDrareVex.gubytCommPort = byte.Parse(cboCommPort.Text.Substring(3));
+		}
 		
 		CDrareVex.gstrCommPortName = cboCommPort.Text;
 		

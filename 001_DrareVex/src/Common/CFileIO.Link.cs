@@ -24,8 +24,15 @@ namespace DrareVex
 			strReadValue = GetDataInFile(gstrAppInitFile, "CommPort");
 			if (strReadValue != null)
 			{
-				CDrareVex.gubytCommPort = Convert.ToByte(strReadValue);
-				CDrareVex.gstrCommPortName = "COM" + CDrareVex.gubytCommPort;
+				//COMn はその番号、それ以外のポート名はそのまま
+				if (byte.TryParse(strReadValue, out CDrareVex.gubytCommPort))
+				{
+					CDrareVex.gstrCommPortName = "COM" + CDrareVex.gubytCommPort;
+				}
+				else
+				{
+					CDrareVex.gstrCommPortName = strReadValue;
+				}
 			}
 			strReadValue = GetDataInFile(gstrAppInitFile, "CommBaudRate");
 			if (strReadValue != null)
@@ -67,7 +74,7 @@ namespace DrareVex
 
 			swFile = new StreamWriter(gstrAppInitFile, false, Encoding.GetEncoding("shift_jis"));
 			swFile.WriteLine("[" + "AppInit" + "]");
-			PutDataToFile(swFile, "CommPort", CDrareVex.gstrCommPortName.Substring(3));
+			PutDataToFile(swFile, "CommPort", CDrareVex.gstrCommPortName.StartsWith("COM") ? CDrareVex.gstrCommPortName.Substring(3) : CDrareVex.gstrCommPortName);
 			PutDataToFile(swFile, "CommBaudRate", Convert.ToString(CDrareVex.gulngCommBaudRate));
 			PutDataToFile(swFile, "Edition", Convert.ToString(CDrareVex.gubytEdition));
 			PutDataToFile(swFile, "AdminReport", Convert.ToString(CDrareVex.gbytAdminReport));

@@ -15,7 +15,7 @@ public class CRegInfo
 
 		for(intCde = 0; intCde < strSerialPortNames.Length; intCde++)
 		{
-			if(strSerialPortNames[intCde].Length > 4)
+			if((strSerialPortNames[intCde].Length > 4) && strSerialPortNames[intCde].StartsWith("COM"))
 			{
 				if((strSerialPortNames[intCde][4] >= '0') && 
 					(strSerialPortNames[intCde][4] <= '9'))

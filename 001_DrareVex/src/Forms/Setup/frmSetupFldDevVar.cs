@@ -196,8 +196,8 @@ namespace DrareVex
 					ubytSendData[0] = (byte)(ubytSortNo - 5);
 					ubytCmd = 53;
 				} else {
-					//コマンド：デバイス変数ダンピング値の設定（流量 / 密度 / 温度）
-					ubytSendData[0] = (byte)(ubytSortNo - 7);
+					//コマンド：デバイス変数ダンピング値の設定（流量 / 密度 / 温度：変数コード 0 / 2 / 3）
+					ubytSendData[0] = (byte)((ubytSortNo == 9) ? 0 : ubytSortNo - 8);
 					ubytCmd = 55;
 				}
 

@@ -68,7 +68,11 @@ namespace DrareVex
 			}
 			else if (sender == mnuFileDatabaseOpen)
 			{
-				if (objFileIO.GetParameterInfo(objFileDlg.FileName) == 0)
+				//接続中のポーリングアドレスはファイルの値に置き換えない（frmFileDBDownload と同様）
+				object objPollAddr = CDrareVex.gobjParam[61];
+				int intRtn = objFileIO.GetParameterInfo(objFileDlg.FileName);
+				CDrareVex.gobjParam[61] = objPollAddr;
+				if (intRtn == 0)
 				{
 					objControls.ShowMsgBoxConfirmOK(2101, strTitle);
 					return;

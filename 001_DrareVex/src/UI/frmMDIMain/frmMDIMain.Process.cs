@@ -144,8 +144,8 @@ namespace DrareVex
 			else if (sender == mnuServiceIntegrityAdvisorNewFile || sender == mnuServiceIntegrityAdvisorReadFile) StartIntegrityAdvisorFile(sender);
 			else if (sender == mnuServiceIntegrityAdvisorFactoryFingerprint) CForms.frmNServiceIntegrityAdvisorFactoryFingerprint.StartProcess();
 			else if (sender == mnuServiceIntegrityAdvisorFieldFingerprint) CForms.frmNServiceIntegrityAdvisorFieldFingerprint.StartProcess();
-			else if (sender == mnuServiceIntegrityAdvisorIntegrityCheck1) CForms.frmNServiceIntegrityAdvisorIntegrityCheck1.StartProcess();
-			else if (sender == mnuServiceIntegrityAdvisorIntegrityCheck2) CForms.frmNServiceIntegrityAdvisorIntegrityCheck2.StartProcess();
+			else if (sender == mnuServiceIntegrityAdvisorIntegrityCheck1) CForms.frmNServiceIntegrityAdvisorIntegrityCheck2.StartProcess();
+			else if (sender == mnuServiceIntegrityAdvisorIntegrityCheck2) CForms.frmNServiceIntegrityAdvisorIntegrityCheck1.StartProcess();
 			else if (sender == mnuServiceIntegrityAdvisorIntegrityCheck3) CForms.frmNServiceIntegrityAdvisorIntegrityCheck3.StartProcess();
 			else if (sender == mnuServiceIntegrityAdvisorPrint) CForms.frmNServiceIntegrityAdvisorPrint.StartProcess();
 			//Maintenance

@@ -10,6 +10,13 @@ namespace DrareVex
 		//チャート表示（記録、流量、密度・温度）
 		private void StartEndChartRecord(object sender, System.EventArgs e)
 		{
+			//サービス用ツールバーのチャートボタン：メニューと同じボタンで表示／非表示
+			if (sender == tbtChartAmp || sender == tbtChartDriveFreq || sender == tbtChartDriveOutput || sender == tbtChartPhaseDiff) {
+				ToolStripButton tbtChart4S = (sender == tbtChartAmp) ? tbtChart4SAmp : (sender == tbtChartDriveFreq) ? tbtChart4SDriveFreq : (sender == tbtChartDriveOutput) ? tbtChart4SDriveOutput : tbtChart4SPhaseDiff;
+				tbtChart4S.Checked = !tbtChart4S.Checked;
+				((ToolStripButton)sender).Checked = tbtChart4S.Checked;
+				sender = tbtChart4S;
+			}
 			if (sender == tbtRecordStart) {
 				//記録開始
 				if (tbtRecordStart.Checked) {
