@@ -15,6 +15,13 @@ namespace XmtrStandIn
         const int RcNotImplemented = 64;
         static LinkTables link;
         static readonly Dictionary<int, byte[]> store = new Dictionary<int, byte[]>();
+        // values kept per selector or channel (initial "index@key=value"): (index, key) -> value
+        static readonly Dictionary<(int, int), Cell> keyed = new Dictionary<(int, int), Cell>();
+        // the rows after the code of a multi-slot read's slot, per variable code (initial "cmd:code=v1,v2,...")
+        static readonly Dictionary<(int, int), string[]> slots = new Dictionary<(int, int), string[]>();
+
+        // A value kept per selector: its own bytes, or the stored value of another index ("[index]").
+        class Cell { public byte[] Bytes; public int Ref = -1; }
 
         static int Main(string[] args)
         {
@@ -46,7 +53,8 @@ namespace XmtrStandIn
             }
         }
 
-        // Reads the initial values file and its siblings named like it (initial.txt, initial.A.txt, ...).
+        // Reads the initial values file and its siblings named like it (initial.txt, initial.A.txt, ...):
+        // index=value, index@key=value (kept per selector or channel key) and cmd:code=v1,v2,... (a slot per code).
         static void LoadInitial(string path)
         {
             string[] files = Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(path)), Path.GetFileNameWithoutExtension(path) + "*.txt");
@@ -56,11 +64,54 @@ namespace XmtrStandIn
                 string line = raw.Trim();
                 int eq = line.IndexOf('=');
                 if (line.Length == 0 || line.StartsWith("#") || eq < 1) continue;
-                if (!LinkTables.TryInt(line.Substring(0, eq), out int idx)) continue;
+                string[] name = line.Substring(0, eq).Split('@', ':');
                 string val = line.Substring(eq + 1).Trim();
-                try { store[idx] = Codec.Encode(val, link.RowFor(idx)); }
-                catch (FormatException) { Console.WriteLine($"# initial value {idx}={val}: bad number, skipped"); }
+                if (!LinkTables.TryInt(name[0], out int idx)) continue;
+                int key = 0;
+                if (name.Length > 2 || (name.Length == 2 && !LinkTables.TryInt(name[1], out key))) continue;
+                if (name.Length == 2 && line.Substring(0, eq).Contains(':'))
+                {
+                    slots[(idx, key)] = val.Split(',').Select(v => v.Trim()).ToArray();
+                    continue;
+                }
+                try
+                {
+                    byte[] b = RefOf(val) < 0 ? Codec.Encode(val, link.RowFor(idx)) : null;
+                    if (name.Length == 1) { if (b != null) store[idx] = b; }
+                    else keyed[(idx, key)] = new Cell { Bytes = b, Ref = RefOf(val) };
+                }
+                catch (FormatException) { Console.WriteLine($"# initial value {line}: bad number, skipped"); }
             }
+        }
+
+        // The index named by "[index]", else -1.
+        static int RefOf(string v) =>
+            v.StartsWith("[") && v.EndsWith("]") && LinkTables.TryInt(v.Substring(1, v.Length - 2), out int i) ? i : -1;
+
+        // The stored bytes of an index; an index kept per key answers its value under the request's key.
+        static byte[] Get(int index, int? key)
+        {
+            if (key != null && keyed.TryGetValue((index, key.Value), out Cell c))
+                return c.Ref >= 0 ? Get(c.Ref, null) : c.Bytes;
+            return store.TryGetValue(index, out var b) ? b : null;
+        }
+
+        // Stores a written value (under the request's key where the index is kept per key); gives where, for the transcript.
+        static string Put(int index, int? key, byte[] part, out string note)
+        {
+            note = "";
+            if (key == null || !keyed.Keys.Any(k => k.Item1 == index))
+            {
+                store[index] = part;
+                return $"[{index}]";
+            }
+            if (keyed.TryGetValue((index, key.Value), out Cell c) && c.Ref >= 0)
+            {
+                store[c.Ref] = part;
+                note = $" (stored as [{c.Ref}])";
+            }
+            else keyed[(index, key.Value)] = new Cell { Bytes = part };
+            return $"[{index}@{key}]";
         }
 
         static ulong Addr(int index) => Codec.ToUInt(store.TryGetValue(index, out var b) ? b : null);
@@ -168,9 +219,12 @@ namespace XmtrStandIn
         // Stores what the request writes (LinkTx rows), then lays out the reply data (LinkRx rows).
         // A written value is stored under its LinkTx index and under the LinkRx index at the same
         // position of the reply (the transmitter echoes written data; the program may read it back
-        // under another index, e.g. writes 63 and reads 61).
+        // under another index, e.g. writes 63 and reads 61). An index kept per key (initial "index@key")
+        // is written and read under the request's first byte, its selector or channel (e.g. 65/63's range
+        // unit per analog channel, 186's rate limit per selector [1791]).
         static List<byte> Handle(int cmd, byte[] data)
         {
+            int? key = data.Length > 0 ? data[0] : (int?)null;
             int? selector = null;
             var tx = link.Tx.TryGetValue(cmd, out var t) ? t : new List<LinkRow>();
             foreach (LinkRow row in tx)
@@ -211,10 +265,10 @@ namespace XmtrStandIn
                 }
                 else
                 {
-                    store[row.Index] = part;
+                    string where = Put(row.Index, key, part, out string note);
                     var echo = layout.FirstOrDefault(e => e.Key == pos && e.Value.Len == len && e.Value.Format != Fmt.SPEC).Value;
-                    if (echo != null) store[echo.Index] = part;
-                    Console.WriteLine($"   write [{row.Index}] = {Codec.Hex(part)}" + (echo != null && echo.Index != row.Index ? $" (read back as [{echo.Index}])" : ""));
+                    if (echo != null && echo.Index != row.Index) Put(echo.Index, key, part, out _);
+                    Console.WriteLine($"   write {where} = {Codec.Hex(part)}{note}" + (echo != null && echo.Index != row.Index ? $" (read back as [{echo.Index}])" : ""));
                 }
                 pos += len;
             }
@@ -224,29 +278,50 @@ namespace XmtrStandIn
             {
                 LinkRow row = e.Value;
                 if (row.Format == Fmt.SPEC) parts.Add(Codec.UIntBytes((ulong)row.Index, Math.Max(1, row.Len)));
-                else parts.Add(Codec.Fit(store.TryGetValue(row.Index, out var b) ? b : null, row.Len, row.Format));
+                else parts.Add(Codec.Fit(Get(row.Index, key), row.Len, row.Format));
             }
-            BySlotCode(tx, data, layout, parts);
+            BySlotCode(cmd, tx, data, layout, parts);
             return parts.SelectMany(x => x).ToList();
         }
 
-        // A request of several slot codes (e.g. command 9) whose reply has no selector rows: after one leading
-        // row the reply holds one equal group of rows per slot, led by the slot's code. Each slot answers with
-        // the stored group whose code is the code asked (the store keeps the groups as the initial values lay
-        // them out), so a variable is read under its own code whatever slot asks for it.
-        static void BySlotCode(List<LinkRow> tx, byte[] data, List<KeyValuePair<int, LinkRow>> layout, List<byte[]> parts)
+        // A request of several slot codes (commands 9, 130, 160): the reply holds one equal group of rows per slot,
+        // led by the slot's code (130: the first code is the echoed selector), after one leading row where the rows
+        // do not split into equal groups (9). Each slot answers the variable of the code asked: the rows after the
+        // code from the initial values "cmd:code=..." where given, else the stored group whose code is the code asked
+        // (the store keeps command 9's groups as the initial values lay them out).
+        static void BySlotCode(int cmd, List<LinkRow> tx, byte[] data, List<KeyValuePair<int, LinkRow>> layout, List<byte[]> parts)
         {
             int n = tx.TakeWhile(r => r.Format == Fmt.SPEC).Count();
-            int per = n > 1 ? (parts.Count - 1) / n : 0;
-            if (per < 2 || data.Length < n || layout.Any(e => e.Value.Format == Fmt.SPEC)) return;
+            if (n < 2 || data.Length < n) return;
+            int lead = parts.Count % n == 0 ? 0 : 1;
+            int per = (parts.Count - lead) / n;
+            if (per < 2) return;
             var stored = parts.ToArray();
             for (int k = 0; k < n; k++)
+            {
+                int at = lead + k * per;
+                if (slots.TryGetValue((cmd, data[k]), out string[] vals))
+                {
+                    parts[at] = Codec.UIntBytes(data[k], parts[at].Length);
+                    for (int r = 1; r < per && r <= vals.Length; r++)
+                        parts[at + r] = SlotValue(vals[r - 1], layout[at + r].Value) ?? parts[at + r];
+                    continue;
+                }
                 for (int g = 0; g < n; g++)
-                    if (Codec.ToUInt(stored[1 + g * per]) == data[k])
+                    if (Codec.ToUInt(stored[lead + g * per]) == data[k])
                     {
-                        for (int r = 0; r < per; r++) parts[1 + k * per + r] = stored[1 + g * per + r];
+                        for (int r = 0; r < per; r++) parts[at + r] = stored[lead + g * per + r];
                         break;
                     }
+            }
+        }
+
+        // One row of a slot from its initial value: a number or text as the row's format says, or "[index]" the stored value.
+        static byte[] SlotValue(string v, LinkRow row)
+        {
+            if (RefOf(v) >= 0) return Codec.Fit(Get(RefOf(v), null), row.Len, row.Format);
+            try { return Codec.Encode(v, row); }
+            catch (FormatException) { return null; }
         }
     }
 }

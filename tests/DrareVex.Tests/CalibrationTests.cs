@@ -68,7 +68,15 @@ public class CalibrationTests
 			string msgs = Click(f, "btnOK", 2);
 			Assert.Contains("Calibration is completed", msgs);
 			Assert.True(ProgramFixture.WaitFor(() => Text(f, "lblDriveOMean") != ""), "statistics shown");
-			Assert.Equal("0.251", Text(f, "lblDriveOMean"));
+			// command 160 answers each statistic code with its own value and unit
+			Assert.Equal("0.8425", Text(f, "lblPhaseDMean"));
+			Assert.Equal("142.362", Text(f, "lblDriveFMax"));
+			Assert.Equal("Hz", Text(f, "lblDriveFMeanUnit"));
+			Assert.Equal("24.71", Text(f, "lblTempMin"));
+			Assert.Equal("0.2531", Text(f, "lblLPOMax"));
+			Assert.Equal("0.2479", Text(f, "lblRPOMin"));
+			Assert.Equal("2.315", Text(f, "lblDriveOMean"));
+			Assert.Equal("V", Text(f, "lblDriveOMeanUnit"));
 			Assert.Contains("RX cmd=43", link.Transcript);
 		});
 	}

@@ -279,7 +279,7 @@ public class MaintenanceTests
 			Assert.Contains("Press OK to switch to DSP maintenance mode.", app.AnswerMessageBox());
 			WaitIdle(frm);
 			Assert.True(ProgramFixture.WaitFor(() => Text(frm, "lblADch11") != ""), "DSP values");
-			Assert.Equal("142.350", Text(frm, "lblResist0"));
+			Assert.Equal("100.012", Text(frm, "lblResist0"));
 			Assert.True(Sent(link, "write [2401] = 01"), "write [2401] = 01");
 			Click(frm, "btnCancel");
 			Assert.Contains("Switching to DSP normal mode is completed.", app.AnswerMessageBox());

@@ -84,10 +84,18 @@ public class ProcessTests
 				app.ClickMenu("Process Variables", "Device Variables 2");
 				string lpo = Shown(f, "lblLPOAmp");
 				Shown(f, "lblTempInner");
-				// command 130 answers its slots from the stand-in's slot indices [3013]/[3023]/[3033]/[3043]
-				Assert.Contains("142.35", lpo);
-				Assert.Contains("24.8", Text(f, "lblRPOAmp"));
-				Assert.Contains("0.2498", Text(f, "lblRawDens"));
+				// command 130 answers each variable code asked with that variable's own value and unit
+				Assert.Equal("0.2513", lpo);
+				Assert.Equal("0.2498", Text(f, "lblRPOAmp"));
+				Assert.Equal("142.350", Text(f, "lblDriveFreq"));
+				Assert.Equal("2.315", Text(f, "lblDriveOutput"));
+				Assert.Equal("0.8425", Text(f, "lblPhaseDiff"));
+				Assert.Equal("24.80", Text(f, "lblTempInner"));
+				Assert.Equal("deg C", Text(f, "lblTempInnerUnit"));
+				Assert.Equal("23.90", Text(f, "lblTempOuter"));
+				Assert.Equal("deg C", Text(f, "lblTempOuterUnit"));
+				Assert.Equal("0.9975", Text(f, "lblRawDens"));
+				Assert.Equal("g/cm3", Text(f, "lblRawDensUnit"));
 				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
 			}
 			finally
@@ -401,9 +409,9 @@ public class ProcessTests
 			{
 				var f = CForms.frmNProcessDSPParamStatus;
 				app.ClickMenu("Process Variables", "DSP Parameter/Status");
-				Assert.Contains("142.35", Shown(f, "lblDSPParameter1"));
+				Assert.Equal("1.025", Shown(f, "lblDSPParameter1"));
 				Assert.Equal("00000000", Text(f, "lblConnect"));
-				Assert.Contains("24.8", Shown(f, "lblResistance2"));
+				Assert.Equal("109.352", Shown(f, "lblResistance2"));
 				app.OnUi(() => f.CloseForm(null, EventArgs.Empty));
 			}
 			finally

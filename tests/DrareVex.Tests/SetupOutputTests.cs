@@ -140,9 +140,15 @@ public class SetupOutputTests
 			Assert.DoesNotContain("write [3637]", link.Transcript);
 			app.OnUi(() => Ctl<TextBox>(f, "txtPVDamp").Text = "1.2");
 			app.OnUi(() => Ctl<TextBox>(f, "txtPVRangeUpper").Text = "15000");
+			app.OnUi(() => Ctl<TextBox>(f, "txtPVUpperRateLimit").Text = "104");
 			WriteAndWait(link, f, "write [3637] = 3F 99 99 9A");
 			Assert.Contains("write [3633] = 46 6A 60 00", link.Transcript);
 			Assert.Equal(15000.0, double.Parse(app.OnUi(() => Ctl<TextBox>(f, "txtPVRangeUpper").Text)));
+			// the rate limit goes out under selector 2 (command 186) and comes back on reopening (command 179)
+			Assert.Contains("write [1793@2] = 42 D0 00 00", link.Transcript);
+			app.OnUi(() => CForms.frmNSetupOutputAnalog1.CloseForm(null, EventArgs.Empty));
+			f = Open(() => CForms.frmNSetupOutputAnalog1, "Setup", "Outputs", "Analog Output 1");
+			Assert.Equal("104.0", app.OnUi(() => Ctl<TextBox>(f, "txtPVUpperRateLimit").Text));
 		}, "Setup", "Outputs", "Analog Output 1");
 	}
 
@@ -172,10 +178,13 @@ public class SetupOutputTests
 		{
 			Assert.Equal(2.0, double.Parse(app.OnUi(() => Ctl<TextBox>(f, "txtSVRangeUpper").Text)));
 			Assert.Equal(3.0, double.Parse(app.OnUi(() => Ctl<Label>(f, "lblSVLimitUpper").Text)));
+			// channel 1 has its own range unit: that of density, the variable it is assigned to
+			Assert.Equal("g/cm3", app.OnUi(() => Ctl<Label>(f, "lblSVRangeUpperUnit").Text));
 			app.OnUi(() => Ctl<TextBox>(f, "txtSVRangeUpper").Text = "1.5");
 			app.Post(() => Ctl<Button>(f, "btnOK").PerformClick());
 			app.AnswerMessageBox();
 			Assert.True(ProgramFixture.WaitFor(() => link.Transcript.Contains("write [3634] = 3F C0 00 00"), 60000), link.Transcript);
+			Assert.Contains("write [634@1] = 5B", link.Transcript);
 		}, "Setup", "Outputs", "Analog Output 2");
 	}
 
