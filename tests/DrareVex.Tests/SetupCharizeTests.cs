@@ -264,6 +264,8 @@ public class SetupCharizeTests
 				Close(f);
 
 				f = Open(link, () => CForms.frmNSetupCharizeZeroThreshold, M(Chariz, "Zero Threshold"));
+				Set(f, "txtZeroParameter", "");
+				Assert.Contains("The file is being used.", Assert.Single(Ok(link, f)));	// an empty threshold: one message, nothing saved
 				Set(f, "txtZeroParameter", "0.25");
 				Ok(link, f);
 				Assert.Equal("0.25", Ini(file, "ZeroParameter"));

@@ -173,17 +173,6 @@ namespace DrareVex{
 			oFileDialog.Filter = "Integrity File (*.csv)|*.csv|All files (*.*)|*.*";
 			try
 			{
-				cfio.PutParameterInfoBench(oFileDialog.FileName);
-			    CDrareVex.gstrBenchmarkFile = oFileDialog.FileName;
-				cfunc.ShowMsgBoxConfirmOK(success,oFileDialog.Title);
-			}
-			catch(System.IO.IOException)
-			{
-				err = true;
-				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
-			}
-			if (err == false)
-			{
 			    DateTime now = DateTime.Now;
 			    string st;
 			    st = String.Format("{0:d4}", now.Year) ;
@@ -195,10 +184,31 @@ namespace DrareVex{
 			    st = st + String.Format("{0:d2}", now.Hour);
 			    st = st + ":";
 			    st = st + String.Format("{0:d2}", now.Minute);
+			    float sngZeroParameter = System.Convert.ToSingle(txtZeroParameter.Text);
 			    CDrareVex.gastrAutoZeroParameterDate = st;
-			
-			    CDrareVex.gasngAutoZeroParameter = System.Convert.ToSingle(txtZeroParameter.Text);
+			    CDrareVex.gasngAutoZeroParameter = sngZeroParameter;
 			    cfio.PutParameterInfoBench(oFileDialog.FileName);
+			    CDrareVex.gstrBenchmarkFile = oFileDialog.FileName;
+			}
+			catch(System.IO.IOException)
+			{
+				err = true;
+				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
+			}
+			catch(System.FormatException)
+			{
+				err = true;
+				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
+			}
+			catch(System.OverflowException)
+			{
+				err = true;
+				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
+			}
+			if (err == false)
+			{
+			
+				cfunc.ShowMsgBoxConfirmOK(success,oFileDialog.Title);
 			}
 		}
 
