@@ -237,6 +237,8 @@ namespace DrareVex
 		        }
 
 		        if(FindError == true){
+			        tmrTimeOut.Enabled = false;
+			        tmrXmtrCondition.Enabled = false;
 			        objHart.RemoveCmdQue((ushort)this.uintFormID);
 
 			        Cursor = Cursors.Default;
@@ -318,6 +320,8 @@ namespace DrareVex
             CHart objHart;
             objHart = new CHart();
             this.Visible = false;
+            tmrTimeOut.Enabled = false;
+            tmrXmtrCondition.Enabled = false;
             CDrareVex.frmNMDIMain.EnableMenuBar((ushort)this.uintFormID, true);
             objHart.RemoveCmdQue((ushort)this.uintFormID);
         }
