@@ -524,10 +524,10 @@ namespace DrareVex
                         if (CDrareVex.gblnAnalogLimitNotFound == false)
                         {
                             DrawItem(grpObject, "Upper Rate Limit", uintX, uintY, 180, 0);
-                            DrawValue(grpObject, String.Format(objCommon.GetDispFormat(7902), CDrareVex.gobjParam[7902]), "%", uintY2, uintY, 186, 0);
+                            DrawValue(grpObject, String.Format(objCommon.GetDispFormat(7904), CDrareVex.gobjParam[7904]), "%", uintY2, uintY, 186, 0);
                             uintY += 16;
                             DrawItem(grpObject, "Lower Rate Limit", uintX, uintY, 180, 0);
-                            DrawValue(grpObject, String.Format(objCommon.GetDispFormat(7903), CDrareVex.gobjParam[7903]), "%", uintY2, uintY, 186, 0);
+                            DrawValue(grpObject, String.Format(objCommon.GetDispFormat(7905), CDrareVex.gobjParam[7905]), "%", uintY2, uintY, 186, 0);
                             uintY += 16;
                         }
                     }
