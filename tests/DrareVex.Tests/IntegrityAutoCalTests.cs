@@ -191,13 +191,15 @@ public class IntegrityAutoCalTests
 	}
 
 	// Measures on an Integrity Advisor form ([Start], confirm, end message) and saves into the file ([OK]).
-	void MeasureAndSave(Form f, Func<bool> saved)
+	void MeasureAndSave(Form f, Func<bool> saved, Action beforeCalc = null, Action beforeWrite = null)
 	{
 		Assert.True(Shown(() => f), f.Name + " " + MenuEnabled("mnuServiceIntegrityAdvisor") + " " + MenuEnabled("mnuService") + " " + MenuEnabled("mnuServiceIntegrityAdvisorIntegrityCheck1") + " " + CDrareVex.gblnStartupFlg + CDrareVex.gblnReadFileFlg);
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Field<Button>(f, "btnCalc").Enabled)), "ready");
+		if (beforeCalc != null) app.OnUi(beforeCalc);
 		Click(f, "btnCalc");
 		app.AnswerMessageBox();
 		Assert.NotNull(app.AnswerMessageBox(120000));
+		if (beforeWrite != null) app.OnUi(beforeWrite);
 		Click(f, "btnOK");
 		Assert.Contains("File updated", app.AnswerMessageBox());
 		// the form notes the result and writes the file again after the message
@@ -322,7 +324,12 @@ public class IntegrityAutoCalTests
 				Assert.Equal("Integrity Check 2", app.OnUi(() => CForms.frmNServiceIntegrityAdvisorIntegrityCheck1.Text));
 				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck1, () => CDrareVex.gintCheck1Count == 1);
 				ClickItem("mnuServiceIntegrityAdvisorIntegrityCheck3");
-				MeasureAndSave(CForms.frmNServiceIntegrityAdvisorIntegrityCheck3, () => CDrareVex.gintCheck3Count == 1);
+				// the reference density cleared for the calculation (it goes on with the one read) and entered again to write
+				var check3 = CForms.frmNServiceIntegrityAdvisorIntegrityCheck3;
+				string strRefDens = null;
+				MeasureAndSave(check3, () => CDrareVex.gintCheck3Count == 1,
+					() => { strRefDens = Field<TextBox>(check3, "txtDensValueRef").Text; Field<TextBox>(check3, "txtDensValueRef").Text = ""; },
+					() => Field<TextBox>(check3, "txtDensValueRef").Text = strRefDens);
 				string text = File.ReadAllText(path);
 				Assert.Contains("[Integrity Check 1 Data]", text);
 				Assert.Contains("[Integrity Check 2 Data]", text);

@@ -1893,6 +1893,7 @@ namespace DrareVex
             float sngTempOValNow;
             float sngDriveFreqValNow;
             float sngSoundness;
+            float sngRefDens;
 
             object[] myParam;
             CHart.dgtSendToRecv myDelegate = null;
@@ -1935,6 +1936,7 @@ namespace DrareVex
                         clsHart.RemoveCmdQue(uintFormID);
                         this.Cursor = System.Windows.Forms.Cursors.Default;
                         clsControls.EnableControls(this, true);
+                        btnOK.Enabled = false;
                         btnCancel.Focus();
                         clsControls.ShowMsgBoxResCode(ubytCmdNo, ubytResCode, (this).Text);
                         break;
@@ -2116,7 +2118,10 @@ namespace DrareVex
                             sngDensValMean = sngDensValMean / 10;
 
                             lblDensValue.Text = string.Format(clsGeneral.GetDispFormat(3353), sngDensValMean);
-                            CDrareVex.gobjParam[7110] = Convert.ToSingle(Convert.ToSingle(txtDensValueRef.Text) * Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]));
+                            if (float.TryParse(txtDensValueRef.Text, out sngRefDens))
+                            {
+                                CDrareVex.gobjParam[7110] = Convert.ToSingle(sngRefDens * Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]));
+                            }
 
                             lblPhaseDMean.Text = String.Format(clsGeneral.GetDispFormat(3361), sngPhaseDiffValMean);
                             lblPhaseDMax.Text = String.Format(clsGeneral.GetDispFormat(3361), sngPhaseDiffValMax);
@@ -2265,6 +2270,7 @@ namespace DrareVex
             clsFileIO = new CFileIO();
 
             bool bolFileNG = false;
+            float sngRefDens;
 
             // SaveFileDialogクラスのインスタンスを作成
             saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
@@ -2292,7 +2298,7 @@ namespace DrareVex
                 clsControls.ShowMsgBoxConfirmOK(2102, saveFileDialog1.Title);                
             }
 
-            if (bolFileNG == false)
+            if (bolFileNG == false && float.TryParse(txtDensValueRef.Text, out sngRefDens))
             {
                 // ファイル書込み処理
                 CDrareVex.gintCheck3Count = Convert.ToInt16(CDrareVex.gintCheck3Count + 1);
@@ -2302,7 +2308,7 @@ namespace DrareVex
 
                 CDrareVex.gasngCheck3DensValMean[CDrareVex.gintCheck3Count - 1] = sngDensValMean * Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]);
                 // 基準密度を保存
-                CDrareVex.gasngCheck3TextDensVal[CDrareVex.gintCheck3Count - 1] = (float)Convert.ToSingle(txtDensValueRef.Text)
+                CDrareVex.gasngCheck3TextDensVal[CDrareVex.gintCheck3Count - 1] = (float)sngRefDens
                                                                                 *Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]);                
                 CDrareVex.gasngCheck3PhaseDiffValMean[CDrareVex.gintCheck3Count - 1] = (float)sngPhaseDiffValMean;
                 CDrareVex.gasngCheck3PhaseDiffValMax[CDrareVex.gintCheck3Count - 1] = (float)sngPhaseDiffValMax;
