@@ -160,7 +160,10 @@ public class DiagnosticTests
 
 				var po2 = Open(CForms.frmNServiceLoopFixPulse2, "Loop Test", "Override: Pulse Output 2");
 				Check(po2, "rdbOther");
+				Set(po2, "txtFVSetTotalPulse", "100");
+				Set(po2, "txtFVLevel", ".");                 // a partial entry leaves the expected output as it is
 				Set(po2, "txtFVLevel", "500");
+				Set(po2, "txtFVSetTotalPulse", "0");
 				Click(po2, "btnStart");
 				app.AnswerMessageBox();
 				Assert.True(Wrote(link, "write [1511] = 43 FA 00 00"), "500 Hz to pulse output 2");

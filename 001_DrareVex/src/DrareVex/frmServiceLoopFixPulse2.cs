@@ -428,7 +428,7 @@ namespace DrareVex
                     // 出力持続時間 = 出力サイクル * 0.0102400
                     // 予想される出力 = 出力サイクル * Level * 0.0102400
                     float fltTenthOfFreqA = 0;
-                    fltTenthOfFreqA = System.Convert.ToSingle(txtFVLevel.Text);
+                    if (!float.TryParse(txtFVLevel.Text, out fltTenthOfFreqA)) { return; }
                     //0Hzの時は0除算をさけるために処理をスキップする。
                     if (fltTenthOfFreqA == 0)
                     {
@@ -480,7 +480,7 @@ namespace DrareVex
                 // 出力持続時間 = 出力サイクル * 0.0102400
                 // 予想される出力 = 出力サイクル * Level * 0.0102400
                 float fltTenthOfFreqA = 0;
-                fltTenthOfFreqA = System.Convert.ToSingle(txtFVLevel.Text);
+                if (!float.TryParse(txtFVLevel.Text, out fltTenthOfFreqA)) { return; }
                 //0Hzの時は0除算をさけるために処理をスキップする。
                 if (fltTenthOfFreqA == 0)
                 {
@@ -536,8 +536,8 @@ namespace DrareVex
                 }
                 else
                 {
-                    //txtFVLevel.Textは数値チェック行わない
-                    fltTenthOfFreqA = System.Convert.ToSingle(txtFVLevel.Text);
+                    //txtFVLevel.Textが数値に変換できない場合は算出しない
+                    if (!float.TryParse(txtFVLevel.Text, out fltTenthOfFreqA)) { return; }
                 }
                 //0Hzの時は0除算をさけるために処理をスキップする。
                 if (fltTenthOfFreqA == 0)
