@@ -421,6 +421,12 @@ namespace DrareVex
 					this.btnStop.Enabled = false;
 					this.btnCancel.Enabled = true;
 				}
+				this.pnlStatusOutput.Enabled = true;
+				this.rdbStatusOutputOn.Enabled = true;
+				this.rdbStatusOutputOff.Enabled = true;
+				this.lblStatusOutputA.Enabled = true;
+				this.lblCommentA.Enabled = true;
+				this.lblStatus.Enabled = true;
 				cHart.RemoveCmdQue(this.uintFormID);
 				this.Cursor = Cursors.Default;
 				this.btnCancel.Focus();
@@ -429,7 +435,7 @@ namespace DrareVex
 		}
 		private void FormKeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Escape)
+			if (e.KeyCode == Keys.Escape && this.btnCancel.Enabled)
 			{
 				this.CloseForm(sender, e);
 			}
