@@ -256,6 +256,7 @@ protected override void Dispose(bool disposing)
 			// 入力内容の反映
 			CmChartInfo.sngYScaleMax = System.Convert.ToSingle(txtYScaleMax.Text);
 			CmChartInfo.sngYScaleMin = System.Convert.ToSingle(txtYScaleMin.Text);
+			uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
 			if (CmChartInfo.ulngDrawCnt > 0u) {
 				// 値を保持
 				CmChartInfo.ulngDrawCnt--;
@@ -263,7 +264,7 @@ protected override void Dispose(bool disposing)
 			
 			// グラフの再描画
 			CForms.frmNProcessChartRecord.DrawChart(this.picChart, CmChartInfo);
-			CmChartInfo.ulngDrawCnt++;
+			CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 		}
 		
 		//テキスト選択
@@ -302,11 +303,12 @@ protected override void Dispose(bool disposing)
 			this.grbScale.Top = this.ClientSize.Height - 141;
 			
 			// グラフの再描画
+			uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
 			if (CmChartInfo.ulngDrawCnt > 0u) {
 				CmChartInfo.ulngDrawCnt--;
 			}
 			CForms.frmNProcessChartRecord.DrawChart(this.picChart, CmChartInfo);
-			CmChartInfo.ulngDrawCnt++;
+			CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 		}
 		
 		//クローズ前確認
