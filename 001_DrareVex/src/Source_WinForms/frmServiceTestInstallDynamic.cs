@@ -337,6 +337,8 @@ namespace DrareVex
 				case 0:
 				{
 					clsHart.RemoveCmdQue( uintFormID );		// 送信ﾊﾞｯﾌｧからﾌｫｰﾑIDのﾃﾞｰﾀを削除
+					tmrTimeOut.Enabled = false;		// ﾀｲﾑｱｳﾄﾀｲﾏｰ停止
+					pgbSelfDiag.Visible = false;      //進捗状況プログレスバーを非表示
 					this.Cursor = Cursors.Default;		// カーソルを元に戻す
 					clsControls.EnableControls( this, true );    // ｺﾝﾄﾛｰﾙ使用可(ﾓｰﾀﾞﾙ化解除)
 					btnCancel.Focus();
