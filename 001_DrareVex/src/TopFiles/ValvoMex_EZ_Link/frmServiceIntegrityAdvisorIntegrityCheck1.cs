@@ -1932,6 +1932,7 @@ namespace DrareVex
 						objHart.RemoveCmdQue(uintFormID);
 						this.Cursor = Cursors.Default;
 						objControls.EnableControls(this, true);
+						btnOK.Enabled = false;
 						btnCancel.Focus();
 						objControls.ShowMsgBoxResCode(ubytCmdNo, ubytResCode, this.Text);
 						break;
