@@ -644,6 +644,7 @@ namespace DrareVex
                 {
                     grbFolderInfo1.Visible = false;
                     grbFolderInfo2.Visible = true;
+                    grbSelectProcess.Visible = false;
                     grbFolderInfo2.Location = new Point(8, 88);
 
                     if (rdbSelectNew.Checked == true && txtSensorModelAndSensorType.Text != "" && txtSensorSerial.Text != "" && txtServiceDateYear.Text != "" && txtServiceDateMonth.Text != "" && txtServiceDateDay.Text != "")
