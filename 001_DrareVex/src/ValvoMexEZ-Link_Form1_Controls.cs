@@ -1895,6 +1895,7 @@ namespace DrareVex
                 ushort num1, num2;
                 bool blnRet;
                 byte ubytVarNum;
+                byte ubytValue;
                 CGeneral clsGeneral = null;
                 clsGeneral = new CGeneral();
                 blnRet = false;
@@ -1902,7 +1903,7 @@ namespace DrareVex
                 num1 = 0;
                 while (num1 < (int)frmTarget.Controls.Count)
                 {
-                    if (frmTarget.Controls[(int)num1].GetType().Name == "TextBox" && Convert.ToByte(frmTarget.Controls[(int)num1].Text) == 0)
+                    if (frmTarget.Controls[(int)num1].GetType().Name == "TextBox" && byte.TryParse(frmTarget.Controls[(int)num1].Text, out ubytValue) && ubytValue == 0)
                     {
                         ubytVarNum = unchecked((byte)((int)ubytVarNum + 1));
                     }
@@ -1918,7 +1919,7 @@ namespace DrareVex
                             frmTarget.Controls[(int)num1].Select();
                             blnRet = true;
                         }
-                        else if (Convert.ToByte(frmTarget.Controls[(int)num1].Text) < 0 || Convert.ToByte(frmTarget.Controls[(int)num1].Text) > 10 - (int)ubytVarNum)
+                        else if (!byte.TryParse(frmTarget.Controls[(int)num1].Text, out ubytValue) || ubytValue > 10 - (int)ubytVarNum)
                         {
                             frmTarget.Controls[(int)num1].Select();
                             blnRet = true;

@@ -304,6 +304,7 @@ public class SetupCharizeTests
 					(Form: (Func<Form>)(() => CForms.frmNSetupPollingAddress), Menu: new[] { "Setup", "HART Communication" }, Name: "txtPollingAddress", Entry: ""),
 					(Form: scroll, Menu: M(LCD, "Scroll Sequence"), Name: "txtLCDPriorityMass", Entry: "11"),
 					(Form: scroll, Menu: M(LCD, "Scroll Sequence"), Name: "txtLCDPriorityMass", Entry: "2"),
+					(Form: scroll, Menu: M(LCD, "Scroll Sequence"), Name: "txtLCDPriorityMass", Entry: "a"),	// pasted past the key filter
 				};
 				foreach (var c in cases)
 				{
