@@ -291,6 +291,8 @@ namespace DrareVex
 				{
 					case 0:					// Show the response code
 						clsHP.RemoveCmdQue(uintFormID);
+						tmrTimeOut.Enabled = false;
+						pgbSelfDiag.Visible = false;
 						Cursor = Cursors.Default;
 						clsControl.EnableControls(this, true);
 						btnCancel.Focus();
@@ -424,6 +426,7 @@ namespace DrareVex
 
 			clsHP = new CHart();
 
+			tmrTimeOut.Enabled = false;
 			Visible = false;
 			CDrareVex.frmNMDIMain.EnableMenuBar(uintFormID, true);
 
