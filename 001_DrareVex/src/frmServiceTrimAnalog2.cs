@@ -541,6 +541,8 @@ namespace DrareVex
 		// =========================================================================
 		private void Tab_Click(object sender, System.Windows.Forms.TabControlEventArgs e)
 		{
+			if (pnlSVTrimExecute.Visible == false)
+				return;
 			if (tbcTrimAnalog.SelectedTab == tabPage1)
 			{
 				if (rdbSVmA.Checked == true)

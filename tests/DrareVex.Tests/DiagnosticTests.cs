@@ -229,9 +229,19 @@ public class DiagnosticTests
 				Assert.True(Wrote(link, "write [3672] = 40 80 51 EC"), "channel 1 zero trim");
 				app.AnswerMessageBox(5000);
 				Idle(t2, "btnOK");
+				app.OnUi(() => { var tabs = (TabControl)Find(t2, "tbcTrimAnalog"); tabs.SelectedTab = tabs.TabPages[1]; });
+				Assert.True(Wrote(link, "write [3662] = 41 A0 00 00"), "channel 1 fixed at 20 mA");
+				Idle(t2, "btnOK");
 				Close(t2);
 				Assert.True(Wrote(link, "write [3662] = 7F A0 00 00"), "channel 1 leaves fixed mode");
 				Assert.NotNull(app.AnswerMessageBox());
+				// opened again after closing on the 20 mA tab: nothing is fixed before the range is chosen and confirmed
+				int pos = link.Transcript.Length;
+				Open(CForms.frmNServiceTrimAnalog2, "Calibrate Output", "Analog Output 2");
+				Assert.True(ProgramFixture.WaitFor(() => Text(t2, "lblSVAdj04mA") == "4.0008"), "4 mA adjust value shown again");
+				Idle(t2, "btnOK");
+				Assert.DoesNotContain("write [3662]", link.Transcript.Substring(pos));
+				Close(t2);
 			}
 			finally
 			{
