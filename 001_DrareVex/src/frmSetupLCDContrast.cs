@@ -237,6 +237,12 @@ namespace DrareVex
 		{
 			if (this.txtContrast.Text != "")
 			{
+				short sintValue;
+				if (!short.TryParse(this.txtContrast.Text, out sintValue))
+				{
+					return;
+				}
+
 				if (Convert.ToInt16(this.txtContrast.Text) <= 0)
 				{
 					this.txtContrast.Text = "1";
