@@ -382,7 +382,8 @@ namespace DrareVex
 		/// </summary>
 		private void SWLeftTextChanged(object sender, EventArgs e)
 		{
-			if(this.txtSWLeft.Text != "")
+			short sParsed;
+			if(this.txtSWLeft.Text != "" && short.TryParse(this.txtSWLeft.Text, out sParsed))
 			{
 				if(System.Convert.ToInt16(this.txtSWLeft.Text) <= 0)
 					this.txtSWLeft.Text = "1";
@@ -407,7 +408,8 @@ namespace DrareVex
 		/// </summary>
 		private void SWRightTextChanged(object sender, EventArgs e)
 		{
-			if(this.txtSWRight.Text != "")
+			short sParsed;
+			if(this.txtSWRight.Text != "" && short.TryParse(this.txtSWRight.Text, out sParsed))
 			{
 				if(System.Convert.ToInt16(this.txtSWRight.Text) <= 0)
 					this.txtSWRight.Text = "1";
