@@ -108,6 +108,13 @@ public class FileTests
 				Assert.Contains("write [2281] = 01", link.Transcript);
 				Assert.Equal(1, Convert.ToInt32(CDrareVex.gobjParam[2281]));
 				Assert.False(CDrareVex.gblnConnectFlg);
+				// the port stays open: Port Settings, which lists the ports, may be opened and closed, and Connect runs over it
+				app.OnUi(() => form.CloseForm(null, EventArgs.Empty));
+				app.ClickMenu("File", "Port Settings");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNFilePortSettings.Visible)), "port settings dialog");
+				Click(CForms.frmNFilePortSettings, "btnCancel");
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !CForms.frmNFilePortSettings.Visible)), "dialog closed");
+				app.Connect();
 			}
 			finally
 			{
@@ -162,7 +169,7 @@ public class FileTests
 			}
 			finally
 			{
-				app.OnUi(() => CForms.frmNFilePortSettings.Close());
+				app.OnUi(() => { if (CForms.frmNFilePortSettings.Visible) CForms.frmNFilePortSettings.Close(); });	// a hidden dialog closed again would be disposed
 				File.Delete(strListed);
 				File.WriteAllText(ini, saved);
 				CDrareVex.gubytCommPort = 1;

@@ -26,7 +26,7 @@ namespace nSerialPortAccess
 
         //----------  *****  メンバ  *****  ----------
         System.Threading.Thread rcvt;
-        static SerialPort _serialPort;
+        SerialPort _serialPort;
         RecvCallBack DCallBack;                 //コールバックメソッドデリゲート
         byte[] SendData;                        //送信データ
         uint RecvDataMax;                       //受信データ上限サイズ
@@ -352,9 +352,6 @@ namespace nSerialPortAccess
                         rcvt = rcvThread;
                         rcvt.Name = "HartReceive";
                         rcvt.Start();
-
-                        //タイムアウト用タイマ開始
-                        SendReceiveTimer.Change(FrameTimer, -1);
                     }
 
 
@@ -363,6 +360,11 @@ namespace nSerialPortAccess
                     if (uErrorCode != eErrorCode.SIO_ERR_NONE && callback != null)
                     {
                         rcvt.Abort();//受信中なら受信を中断                   
+                    }
+                    else if (callback != null)
+                    {
+                        //タイムアウト用タイマ開始
+                        SendReceiveTimer.Change(FrameTimer, -1);
                     }
                     return uErrorCode;
                 }
@@ -457,8 +459,11 @@ namespace nSerialPortAccess
             {
                 return eErrorCode.SIO_ERR_STOPIO;   //送信処理終了要求による送信停止
             }
+            finally
+            {
+                blnInSendRecv = false;
+            }
 
-            blnInSendRecv = false;
             return eErrorCode.SIO_ERR_NONE;
         }
 
