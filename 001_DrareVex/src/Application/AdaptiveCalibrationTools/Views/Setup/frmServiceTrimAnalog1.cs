@@ -566,6 +566,8 @@ namespace DrareVex
         /// <param name="e"></param>
         private void Tab_Click(System.Object sender, TabControlEventArgs e)
         {
+            if (pnlPVTrimExecute.Visible == false)
+                return;
             if (tbcTrimAnalog.SelectedTab == tabPage1)
             {
                 if (rdbPVmA.Checked == true)
