@@ -410,6 +410,7 @@ namespace DrareVex
 
 					case 0x00:
 						cHart.RemoveCmdQue(uintFormID);
+						tmrTimeOut.Enabled = false;
 
 						//コントロール初期化 SUB START
 						this.Cursor = Cursors.Default;
@@ -514,6 +515,7 @@ namespace DrareVex
 			//オブジェクトの初期化
 			cHart = new CHart();
 
+			tmrTimeOut.Enabled = false;
 			//フォンの非表示
 			this.Visible = false;
 

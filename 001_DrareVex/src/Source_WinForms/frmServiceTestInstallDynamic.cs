@@ -516,6 +516,7 @@ namespace DrareVex
 
 			clsHart = new CHart();		// インスタンス生成(通信を行うｸﾗｽ)
 
+			tmrTimeOut.Enabled = false;					// ﾀｲﾑｱｳﾄﾀｲﾏｰ停止
 			this.Visible = false;			// フォームを非表示
 			CDrareVex.frmNMDIMain.EnableMenuBar( uintFormID, true );		// ﾒﾆｭｰﾊﾞｰの開放
 			clsHart.RemoveCmdQue( uintFormID );		// 送信ﾊﾞｯﾌｧからﾌｫｰﾑIDを引数に持つﾃﾞｰﾀを削除する

@@ -396,6 +396,7 @@ namespace DrareVex
 					case 0:
 						// 通信エラー
 						cHart.RemoveCmdQue(uintFormID);
+						this.tmrTimeOut.Enabled = false;
 						this.Cursor = System.Windows.Forms.Cursors.Default;
 						cControls.EnableControls(this, true);
 						btnCancel.Focus();
@@ -552,6 +553,7 @@ namespace DrareVex
 		{
 			CHart cHart = new DrareVex.CHart();
 
+			this.tmrTimeOut.Enabled = false;
 			this.Visible = false;
 			CDrareVex.frmNMDIMain.EnableMenuBar(uintFormID, true);
 			cHart.RemoveCmdQue(uintFormID);
