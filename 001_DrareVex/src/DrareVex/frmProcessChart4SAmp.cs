@@ -46,12 +46,13 @@ namespace DrareVex
 			{
 				this.CmChartInfo.sngYScaleMax = Convert.ToSingle(this.txtYScaleMax.Text);
 				this.CmChartInfo.sngYScaleMin = Convert.ToSingle(this.txtYScaleMin.Text);
+				uint ulngSaveCnt = this.CmChartInfo.ulngDrawCnt;
 				if (this.CmChartInfo.ulngDrawCnt > 0u)
 				{
 					this.CmChartInfo.ulngDrawCnt -= 1u;
 				}
 				CForms.frmNProcessChartRecord.DrawChart(this.picChart, this.CmChartInfo);
-				this.CmChartInfo.ulngDrawCnt += 1u;
+				this.CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 			}
 		}
 
@@ -74,12 +75,13 @@ namespace DrareVex
 			this.picChart.Height = base.ClientSize.Height - 172;
 			this.grbScale.Left = base.ClientSize.Width - 352;
 			this.grbScale.Top = base.ClientSize.Height - 164;
+			uint ulngSaveCnt = this.CmChartInfo.ulngDrawCnt;
 			if (this.CmChartInfo.ulngDrawCnt > 0u)
 			{
 				this.CmChartInfo.ulngDrawCnt -= 1u;
 			}
 			CForms.frmNProcessChartRecord.DrawChart(this.picChart, this.CmChartInfo);
-			this.CmChartInfo.ulngDrawCnt += 1u;
+			this.CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 		}
 
 		private void CloseNotExit(object sender, FormClosingEventArgs e)

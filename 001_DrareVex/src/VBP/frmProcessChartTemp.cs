@@ -84,12 +84,13 @@ namespace DrareVex
                 CmChartInfo.sngYScaleMax = Convert.ToSingle(txtYScaleMax.Text);
                 CmChartInfo.sngYScaleMin = Convert.ToSingle(txtYScaleMin.Text);
                 //開始データを現在時刻にする
+                uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
                 if (CmChartInfo.ulngDrawCnt > 0u)
                 {
                     CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt - 1u;
                 }
                 CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
-                CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt + 1u;
+                CmChartInfo.ulngDrawCnt = ulngSaveCnt;
             }
         }
 
@@ -127,6 +128,7 @@ namespace DrareVex
             grbScale.Left = ClientSize.Width - 352;
             grbScale.Top = ClientSize.Height - 164;
             //すでに描画されているとき
+            uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
             if (CmChartInfo.ulngDrawCnt > 0u)
             {
                 //開始データを現在時刻にする
@@ -134,7 +136,7 @@ namespace DrareVex
             }
             //グラフを描画する
             CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
-            CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt + 1u;
+            CmChartInfo.ulngDrawCnt = ulngSaveCnt;
         }
 
         //フォームの閉じるボタンが押されたときクローズせずに隠す

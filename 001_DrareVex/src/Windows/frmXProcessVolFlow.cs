@@ -110,13 +110,14 @@ namespace DrareVex
                 //スケールの更新
                 CmChartInfo.sngYScaleMax = Convert.ToSingle(txtYScaleMax.Text);
                 CmChartInfo.sngYScaleMin = Convert.ToSingle(txtYScaleMin.Text);
+                uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
                 if (CmChartInfo.ulngDrawCnt > 0)
                 {
                     CmChartInfo.ulngDrawCnt -= 1;
                 }
                 CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
                 //繰り返されて描画される為の加算
-                CmChartInfo.ulngDrawCnt += 1;
+                CmChartInfo.ulngDrawCnt = ulngSaveCnt;
             }
         }
 
@@ -168,6 +169,7 @@ namespace DrareVex
             grbScale.Left = ClientSize.Width - 352;
             grbScale.Top = ClientSize.Height - 141;
 
+            uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
             if(CmChartInfo.ulngDrawCnt > 0)
             {
                 //描画カウントを一つ減らしてリサイズ時に描画されて
@@ -179,7 +181,7 @@ namespace DrareVex
             //流量-時間チャート描画
             CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
             //繰り返されて描画される為の加算
-            CmChartInfo.ulngDrawCnt += 1;
+            CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 
         }
 

@@ -250,12 +250,13 @@ namespace DrareVex
 			CmChartInfo.sngYScaleMax = Convert.ToSingle(txtYScaleMax.Text);
 			CmChartInfo.sngYScaleMin = Convert.ToSingle(txtYScaleMin.Text);
 
+			uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
 			if (CmChartInfo.ulngDrawCnt > 0)
 			{
 				CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt - 1;
 			}
 			CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
-			CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt + 1;
+			CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 
 		}
 		private void SelectAllText(object sender, System.EventArgs e)
@@ -283,12 +284,13 @@ namespace DrareVex
 			grbScale.Left = this.ClientSize.Width - 352;
 			grbScale.Top = this.ClientSize.Height - 141;
 
+			uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
 			if (CmChartInfo.ulngDrawCnt > 0)
 			{
 				CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt - 1;
 			}
 			CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
-			CmChartInfo.ulngDrawCnt = CmChartInfo.ulngDrawCnt + 1;
+			CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 
 		}
 		private void CloseNotExit(object sender, System.Windows.Forms.FormClosingEventArgs e)

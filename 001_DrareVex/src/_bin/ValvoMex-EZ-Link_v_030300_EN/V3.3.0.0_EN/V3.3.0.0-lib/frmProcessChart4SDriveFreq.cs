@@ -267,6 +267,7 @@ namespace DrareVex
         CmChartInfo.sngYScaleMax = Convert.ToSingle(txtYScaleMax.Text);
         CmChartInfo.sngYScaleMin = Convert.ToSingle(txtYScaleMin.Text);
 
+        uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
         if (CmChartInfo.ulngDrawCnt > 0)
         {
           CmChartInfo.ulngDrawCnt--;
@@ -274,7 +275,7 @@ namespace DrareVex
 
         CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
 
-        CmChartInfo.ulngDrawCnt++;
+        CmChartInfo.ulngDrawCnt = ulngSaveCnt;
       }
     }
 
@@ -323,6 +324,7 @@ namespace DrareVex
       grbScale.Top = ClientSize.Height - 141;
 
       //Draw chart
+      uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
       if (CmChartInfo.ulngDrawCnt > 0)
       {
         CmChartInfo.ulngDrawCnt--;
@@ -330,7 +332,7 @@ namespace DrareVex
 
       CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
 
-      CmChartInfo.ulngDrawCnt++;
+      CmChartInfo.ulngDrawCnt = ulngSaveCnt;
     }
 
     /// <summary>

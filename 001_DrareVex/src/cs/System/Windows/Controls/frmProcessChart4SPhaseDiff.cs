@@ -255,9 +255,10 @@ namespace DrareVex
             this.CmChartInfo.sngYScaleMax = Convert.ToSingle(this.txtYScaleMax.Text);
             this.CmChartInfo.sngYScaleMin = Convert.ToSingle(this.txtYScaleMin.Text);
 
+            uint ulngSaveCnt = this.CmChartInfo.ulngDrawCnt;
             if (this.CmChartInfo.ulngDrawCnt > 0) this.CmChartInfo.ulngDrawCnt--;
             CForms.frmNProcessChartRecord.DrawChart(this.picChart, this.CmChartInfo);
-            this.CmChartInfo.ulngDrawCnt++;
+            this.CmChartInfo.ulngDrawCnt = ulngSaveCnt;
 
         }
         //テキストの全選択（フォーカス時）//
@@ -296,9 +297,10 @@ namespace DrareVex
             this.grbScale.Top = this.ClientSize.Height - 141;
 
             //描画画面が崩れない対応(Windowsのズーム機能を使うと描画画面が崩れる)
+            uint ulngSaveCnt = this.CmChartInfo.ulngDrawCnt;
             if (this.CmChartInfo.ulngDrawCnt > 0) this.CmChartInfo.ulngDrawCnt--;
             CForms.frmNProcessChartRecord.DrawChart(this.picChart, this.CmChartInfo);
-            this.CmChartInfo.ulngDrawCnt++;
+            this.CmChartInfo.ulngDrawCnt = ulngSaveCnt;
         }
 
         //フォームを閉じるのではなく、表示OFF状態に設定する//

@@ -74,9 +74,10 @@ namespace DrareVex
             CmChartInfo.sngYScaleMin = Convert.ToSingle(this.txtYScaleMin.Text);
 
             // 再描画 
+            uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
             if (CmChartInfo.ulngDrawCnt > 0) CmChartInfo.ulngDrawCnt--;
             CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
-            CmChartInfo.ulngDrawCnt++;
+            CmChartInfo.ulngDrawCnt = ulngSaveCnt;
         }
 
         // ************************************** 
@@ -125,9 +126,10 @@ namespace DrareVex
             grbScale.Top = ClientSize.Height - 141;
 
             // チャート再描画 
+            uint ulngSaveCnt = CmChartInfo.ulngDrawCnt;
             if (CmChartInfo.ulngDrawCnt > 0) CmChartInfo.ulngDrawCnt--;
             CForms.frmNProcessChartRecord.DrawChart(picChart, CmChartInfo);
-            CmChartInfo.ulngDrawCnt++;
+            CmChartInfo.ulngDrawCnt = ulngSaveCnt;
         }
 
         // ************************************** 
