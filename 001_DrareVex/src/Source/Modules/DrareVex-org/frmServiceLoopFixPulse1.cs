@@ -97,7 +97,7 @@ namespace DrareVex
                 }
                 else if (System.Convert.ToInt32(txtTVSetTotalPulse.Text) > 0)
                 {
-                    dblSetFreg = System.Convert.ToSingle(txtTVLevel.Text);
+                    if (!float.TryParse(txtTVLevel.Text, out dblSetFreg)) { return; }
                     if (dblSetFreg == 0)
                     {
                         uintOutputCycle = 0;
@@ -147,7 +147,7 @@ namespace DrareVex
             }
             else if (System.Convert.ToInt32(txtTVSetTotalPulse.Text) > 0)
             {
-                dblSetFreg = System.Convert.ToSingle(txtTVLevel.Text);
+                if (!float.TryParse(txtTVLevel.Text, out dblSetFreg)) { return; }
                 if (dblSetFreg == 0)
                 {
                     uintOutputCycle = 0;
@@ -203,7 +203,7 @@ namespace DrareVex
                 }
                 else
                 {
-                    dblSetFreg = System.Convert.ToSingle(txtTVLevel.Text);
+                    if (!float.TryParse(txtTVLevel.Text, out dblSetFreg)) { return; }
                 }
                 if (dblSetFreg == 0)
                 {
