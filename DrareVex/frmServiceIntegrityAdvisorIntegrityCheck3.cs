@@ -1605,10 +1605,10 @@ namespace DrareVex
         private float sngPhaseDiffValMax;
         private float sngPhaseDiffValMean;
 
-        // バグNo.1224（Integrity Check 3の実施日時を保存する）
+        // Integrity Check 3の実施日時を保存する
         private string strTime;
 
-        // バグNo.1207-1対応（WinEZ-Link2との機能互換：Integrity Check 3に質量流量比の判定を追加）
+        // WinEZ-Link2との機能互換：Integrity Check 3に質量流量比の判定を追加
         private float sngCurrentMassFlow;
         private string strCurrentMassFlowUnit;
         private float sngMassFlowLimitUpper;
@@ -1963,7 +1963,7 @@ namespace DrareVex
                         btnCalc.Focus();
 
                         break;
-                    case 2: // 検出器用パラメータ（変更管理表 No.56521）
+                    case 2: // 検出器用パラメータ
                         pgbMeasure.Value = pgbMeasure.Value + 1;
 
                         if (blnFirstDisp)
@@ -1990,7 +1990,7 @@ namespace DrareVex
                         sngDensVal = Convert.ToSingle(CDrareVex.gobjParam[3033]);
                         sngTempOVal = Convert.ToSingle(CDrareVex.gobjParam[3043]);
 
-                        // バグNo.1224（Integrity Check 3の実施日時を保存する）
+                        // Integrity Check 3の実施日時を保存する
                         if (blnFirstDisp)
                         {
                             strTime = "";
@@ -2138,7 +2138,7 @@ namespace DrareVex
                             lblTempMin.Text = String.Format(clsGeneral.GetDispFormat(3354), sngTempValMin);
                             sngTempBenchVal = Convert.ToSingle(clsGeneral.ConvTempSelectUnitValue(CDrareVex.gsngStartTempValMean, ubytTempUnitCode));
                             lblTempResult.Text = string.Format("{0:f2}", sngTempValMean / sngTempBenchVal * 100) + "%";
-                            // バグNo.1226（温度差分は「Mean」と「初期取得値」の差分で表示する）
+                            // 温度差分は「Mean」と「初期取得値」の差分で表示する
                             lblTempDiff.Text = String.Format(clsGeneral.GetDispFormat(3354), sngTempValMean - sngTempBenchVal) + lblTempMeanUnit.Text;
 
                             lblLPOMean.Text = String.Format(clsGeneral.GetDispFormat(3356), sngLPOValMean);
@@ -2159,7 +2159,7 @@ namespace DrareVex
                             lblDriveResult.Text = string.Format("{0:f2}", sngDriveOutputValMean / CDrareVex.gsngStartDriveOutputValMean * 100) + "%";
                             lblDriveDiff.Text = String.Format(clsGeneral.GetDispFormat(3360), sngDriveOutputValMean - CDrareVex.gsngStartDriveOutputValMean) + "V";
 
-                            // バグNo.1224（Integrity Check 3の実施日時を保存する）
+                            // Integrity Check 3の実施日時を保存する
                             strTime = string.Format("{0:d4}", System.DateTime.Now.Year) +                                  
                                         "/" + string.Format("{0:d2}", System.DateTime.Now.Month) +
                                         "/" + string.Format("{0:d2}", System.DateTime.Now.Day) +
@@ -2187,7 +2187,7 @@ namespace DrareVex
                             }
                             else
                             {
-                                // バグNo.1225対応（質量流量比は上限流量に対する比で判定する）
+                                // 質量流量比は上限流量に対する比で判定する
                                 if (sngMassFlowRatio < Math.Abs((float)(sngCurrentMassFlow / sngMassFlowLimitUpper)))
                                 {
                                     lblFreqResult.Text = "FAIL - Mass flow rate exceeds 25% of sensor maximum allowable flow rate or hydraulic noise is present. Close the downstream valve, stop the flow, hold zero-flow conditions, then repeat Integrity Check.";
@@ -2213,14 +2213,14 @@ namespace DrareVex
 
                         break;
 
-                    case 4: // バグNo.1207-1対応（WinEZ-Link2との機能互換：現在の質量流量）
+                    case 4: // WinEZ-Link2との機能互換：現在の質量流量
                         sngCurrentMassFlow = Convert.ToSingle(CDrareVex.gobjParam[905]);
                         strCurrentMassFlowUnit = clsControls.CommonCodeToString("1001", CDrareVex.gobjParam[904]);
                         break;
-                    case 5: // バグNo.1207-1対応（WinEZ-Link2との機能互換：質量流量上限値）
+                    case 5: // WinEZ-Link2との機能互換：質量流量上限値
                         sngMassFlowLimitUpper = Math.Abs(Convert.ToSingle(CDrareVex.gobjParam[3544]));
                         break;
-                    case 6: // バグNo.1207-1対応（WinEZ-Link2との機能互換：質量流量上限値の単位）
+                    case 6: // WinEZ-Link2との機能互換：質量流量上限値の単位
                         strMassFlowLimitUpperUnit = clsControls.CommonCodeToString("1001", CDrareVex.gobjParam[3012]);
 
                         // 検出器用パラメータの取得
@@ -2308,7 +2308,7 @@ namespace DrareVex
 
                 CDrareVex.gasngCheck3DensValMean[CDrareVex.gintCheck3Count - 1] = sngDensValMean * Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]);
                 // 基準密度を保存
-                CDrareVex.gasngCheck3TextDensVal[CDrareVex.gintCheck3Count - 1] = (float)sngRefDens
+                CDrareVex.gasngCheck3TextDensVal[CDrareVex.gintCheck3Count - 1] = sngRefDens
                                                                                 *Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]);                
                 CDrareVex.gasngCheck3PhaseDiffValMean[CDrareVex.gintCheck3Count - 1] = (float)sngPhaseDiffValMean;
                 CDrareVex.gasngCheck3PhaseDiffValMax[CDrareVex.gintCheck3Count - 1] = (float)sngPhaseDiffValMax;
