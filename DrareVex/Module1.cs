@@ -10,16 +10,16 @@ namespace DrareVex
 
 		//リサイズ処理ロック (True:次のリサイズを処理しない)
 		public static bool gbytFormPrevent = false;		//frmFilePrint
-		public static bool fn = false;					//frmServiceAutoCalPrint
-		public static bool fo = false;					//frmServiceAutoCalPrintValvoMex
+		public static bool blnAutoCalPrintPrevent = false;			//frmServiceAutoCalPrint
+		public static bool blnAutoCalPrintValvoMexPrevent = false;	//frmServiceAutoCalPrintValvoMex
 
 		//チャート表示の最大値/最小値
-		public static float fe;					//質量流量 最大
-		public static float fd;					//質量流量 最小
+		public static float sngMassFlowMax;		//質量流量 最大
+		public static float sngMassFlowMin;		//質量流量 最小
 		public static float sngVolFlowMax;		//体積流量 最大
 		public static float sngVolFlowMin;		//体積流量 最小
-		public static float fc;					//密度 最大
-		public static float fb;					//密度 最小
+		public static float sngDensMax;		//密度 最大
+		public static float sngDensMin;		//密度 最小
 		public static float gsngMaxVal;			//駆動周波数 最大
 		public static float gsngMinVal;			//駆動周波数 最小
 		public static float sngMaxVal;			//駆動出力 最大

@@ -229,23 +229,23 @@ namespace DrareVex
             // 集計数ゼロの場合は最大値・最小値を現在値で初期化
             if (CmChartInfo.ulngDrawCnt == 0)
             {
-                Module1.fc = sngVal;
-                Module1.fb = sngVal;
+                Module1.sngDensMax = sngVal;
+                Module1.sngDensMin = sngVal;
             }
 
             // 最大値の判定
-            if (Module1.fc < sngVal)
+            if (Module1.sngDensMax < sngVal)
             {
-                Module1.fc = sngVal;
+                Module1.sngDensMax = sngVal;
             }
             // 最小値の判定
-            if (Module1.fb > sngVal)
+            if (Module1.sngDensMin > sngVal)
             {
-                Module1.fb = sngVal;
+                Module1.sngDensMin = sngVal;
             }
 
             // 最大値ラベル出力
-            slbVariable.Text = "Maximum: " + string.Format(CmGeneral.GetDispFormat(3353), Module1.fc) + "  " + "Minimum: " + string.Format(CmGeneral.GetDispFormat(3353), Module1.fb) + "  " + "Current: " + string.Format(CmGeneral.GetDispFormat(3353), sngVal);
+            slbVariable.Text = "Maximum: " + string.Format(CmGeneral.GetDispFormat(3353), Module1.sngDensMax) + "  " + "Minimum: " + string.Format(CmGeneral.GetDispFormat(3353), Module1.sngDensMin) + "  " + "Current: " + string.Format(CmGeneral.GetDispFormat(3353), sngVal);
 
             // 33回以上の場合は、表示値をシフトして新しい点を追加 
             if (CmChartInfo.ulngDrawCnt > 32)

@@ -385,21 +385,21 @@ protected override void Dispose(bool disposing)
 			
 			// 1回目値の場合
 			if (CmChartInfo.ulngDrawCnt == 0u) {
-				Module1.fe = sngVal;
-				Module1.fd = sngVal;
+				Module1.sngMassFlowMax = sngVal;
+				Module1.sngMassFlowMin = sngVal;
 			}
 			
 			// 最大
-			if (Module1.fe < sngVal) {
-				Module1.fe = sngVal;
+			if (Module1.sngMassFlowMax < sngVal) {
+				Module1.sngMassFlowMax = sngVal;
 			}
 			// 最小
-			if (Module1.fd > sngVal) {
-				Module1.fd = sngVal;
+			if (Module1.sngMassFlowMin > sngVal) {
+				Module1.sngMassFlowMin = sngVal;
 			}
 			
 			// 最大・最小・最新値を表示
-			slbVariable.Text = "Maximum: " + string.Format(objGeneral.GetDispFormat(3351), Module1.fe) + "  " + "Minimum: " + string.Format(objGeneral.GetDispFormat(3351), Module1.fd) + "  " + "Current: " + string.Format(objGeneral.GetDispFormat(3351), sngVal);
+			slbVariable.Text = "Maximum: " + string.Format(objGeneral.GetDispFormat(3351), Module1.sngMassFlowMax) + "  " + "Minimum: " + string.Format(objGeneral.GetDispFormat(3351), Module1.sngMassFlowMin) + "  " + "Current: " + string.Format(objGeneral.GetDispFormat(3351), sngVal);
 			
 			// グラフの再描画
 			if (CmChartInfo.ulngDrawCnt > 32u) {

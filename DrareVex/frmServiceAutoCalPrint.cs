@@ -477,9 +477,9 @@ namespace DrareVex {
 			//--------------------------
 			// ロック時は処理しない
 			//--------------------------
-			if(Module1.fn == true) {
+			if(Module1.blnAutoCalPrintPrevent == true) {
 				//* ロック解除
-				Module1.fn = false;
+				Module1.blnAutoCalPrintPrevent = false;
 			} else {
 				//--------------------------
 				// 画面サイズの変更

@@ -445,9 +445,9 @@ private void InitializeComponent()
 /// </remarks>
 		private void MoveControls(object sender, System.EventArgs e)
 		{
-			if (Module1.fo)
+			if (Module1.blnAutoCalPrintValvoMexPrevent)
 			{
-				Module1.fo=false;
+				Module1.blnAutoCalPrintValvoMexPrevent=false;
 				return;
 			}
 
