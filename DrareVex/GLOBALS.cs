@@ -5,7 +5,7 @@ namespace DrareVex
 	// ****************************************************************
 	public static class GLOBALS
 	{
-		public static int fq = 1;			//印刷ページ番号 (1～2)
-		public static bool fp = false;		//リサイズ処理ロック (True:次のリサイズを処理しない)
+		public static int intPageNo = 1;		//印刷ページ番号 (1～2)
+		public static bool blnFormPrevent = false;	//リサイズ処理ロック (True:次のリサイズを処理しない)
 	}
 }

@@ -701,12 +701,12 @@ namespace DrareVex
         private void PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             RelayDrawChart(2);
-            DrawImage(e.Graphics, (byte)GLOBALS.fq);
-            GLOBALS.fq++;
-            if (GLOBALS.fq > 2)
+            DrawImage(e.Graphics, (byte)GLOBALS.intPageNo);
+            GLOBALS.intPageNo++;
+            if (GLOBALS.intPageNo > 2)
             {
                 e.HasMorePages = false;
-                GLOBALS.fq = 1;
+                GLOBALS.intPageNo = 1;
             }
             else
             {
@@ -1229,9 +1229,9 @@ namespace DrareVex
         }
         private void MoveControls(System.Object sender, System.EventArgs e)
         {
-            if (GLOBALS.fp == true)
+            if (GLOBALS.blnFormPrevent == true)
             {
-                GLOBALS.fp = false;
+                GLOBALS.blnFormPrevent = false;
                 return;
             }
             pnlBase.Width = ClientSize.Width - pnlBase.Left - 16;
