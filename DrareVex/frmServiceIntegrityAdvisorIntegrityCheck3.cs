@@ -2120,7 +2120,7 @@ namespace DrareVex
                             lblDensValue.Text = string.Format(clsGeneral.GetDispFormat(3353), sngDensValMean);
                             if (float.TryParse(txtDensValueRef.Text, out sngRefDens))
                             {
-                                CDrareVex.gobjParam[7110] = Convert.ToSingle(sngRefDens * Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]));
+                                CDrareVex.gobjParam[7110] = sngRefDens * Convert.ToSingle(CDrareVex.gadblDensConvertTable[ubytDensUnitCode]);
                             }
 
                             lblPhaseDMean.Text = String.Format(clsGeneral.GetDispFormat(3361), sngPhaseDiffValMean);

@@ -207,7 +207,6 @@ namespace DrareVex{
 			}
 			if (err == false)
 			{
-			
 				cfunc.ShowMsgBoxConfirmOK(success,oFileDialog.Title);
 			}
 		}

@@ -382,8 +382,8 @@ namespace DrareVex
 		/// </summary>
 		private void SWLeftTextChanged(object sender, EventArgs e)
 		{
-			short sParsed;
-			if(this.txtSWLeft.Text != "" && short.TryParse(this.txtSWLeft.Text, out sParsed))
+			short sintValue;
+			if(this.txtSWLeft.Text != "" && short.TryParse(this.txtSWLeft.Text, out sintValue))
 			{
 				if(System.Convert.ToInt16(this.txtSWLeft.Text) <= 0)
 					this.txtSWLeft.Text = "1";
@@ -408,8 +408,8 @@ namespace DrareVex
 		/// </summary>
 		private void SWRightTextChanged(object sender, EventArgs e)
 		{
-			short sParsed;
-			if(this.txtSWRight.Text != "" && short.TryParse(this.txtSWRight.Text, out sParsed))
+			short sintValue;
+			if(this.txtSWRight.Text != "" && short.TryParse(this.txtSWRight.Text, out sintValue))
 			{
 				if(System.Convert.ToInt16(this.txtSWRight.Text) <= 0)
 					this.txtSWRight.Text = "1";
