@@ -408,6 +408,9 @@ namespace DrareVex
 			}
 			else
 			{
+				cControls.EnableControls(this, true);
+				this.rdbStatusOutputOn.Enabled = true;
+				this.rdbStatusOutputOff.Enabled = true;
 				if (this.blnFixStop)
 				{
 					this.blnFixStop = false;
@@ -421,12 +424,6 @@ namespace DrareVex
 					this.btnStop.Enabled = false;
 					this.btnCancel.Enabled = true;
 				}
-				this.pnlStatusOutput.Enabled = true;
-				this.rdbStatusOutputOn.Enabled = true;
-				this.rdbStatusOutputOff.Enabled = true;
-				this.lblStatusOutputA.Enabled = true;
-				this.lblCommentA.Enabled = true;
-				this.lblStatus.Enabled = true;
 				cHart.RemoveCmdQue(this.uintFormID);
 				this.Cursor = Cursors.Default;
 				this.btnCancel.Focus();
