@@ -190,17 +190,7 @@ namespace DrareVex{
 			    cfio.PutParameterInfoBench(oFileDialog.FileName);
 			    CDrareVex.gstrBenchmarkFile = oFileDialog.FileName;
 			}
-			catch(System.IO.IOException)
-			{
-				err = true;
-				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
-			}
-			catch(System.FormatException)
-			{
-				err = true;
-				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
-			}
-			catch(System.OverflowException)
+			catch(System.Exception ex) when (ex is System.IO.IOException || ex is System.FormatException || ex is System.OverflowException)
 			{
 				err = true;
 				cfunc.ShowMsgBoxConfirmOK(fail,oFileDialog.Title);
