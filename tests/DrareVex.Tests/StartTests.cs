@@ -73,7 +73,8 @@ public class ExitTests
 		app.ClickMenu("File", "Exit");
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => CForms.frmNFileExit.Visible)), "exit dialog");
 		app.OnUi(() => CForms.frmNFileExit.CancelButton.PerformClick());
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !CForms.frmNFileExit.Visible)));
+		// closed and out of its modal loop: Mono refuses ShowDialog for a form that is still modal
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => !CForms.frmNFileExit.Visible && !CForms.frmNFileExit.Modal)));
 		Assert.True(app.OnUi(() => main.Visible));
 
 		app.ClickMenu("File", "Exit");
