@@ -344,8 +344,8 @@ public class ProcessTests
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Recording", "Start");
 				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("DialogForm") && f.Visible))), "save dialog");
 				app.OnUi(() => Descendants(Application.OpenForms.Cast<Form>().First(f => f.GetType().Name.Contains("DialogForm") && f.Visible)).OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel").PerformClick());
-				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStripButton)Field(main, "tbtRecordStop")).Checked)), "still stopped");
-				Assert.False(app.OnUi(() => ((ToolStripButton)Field(main, "tbtRecordStart")).Checked || ((ToolStripMenuItem)Field(main, "mnuProcessRecordStart")).Checked));
+				// Start stays checked until the dialog's ShowDialog returns
+				Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => ((ToolStripButton)Field(main, "tbtRecordStop")).Checked && !((ToolStripButton)Field(main, "tbtRecordStart")).Checked && !((ToolStripMenuItem)Field(main, "mnuProcessRecordStart")).Checked)), "still stopped");
 
 				var f = CForms.frmNProcessChartRecord;
 				app.ClickMenu("Process Variables", "Charts and Data Logging", "Logging Interval");

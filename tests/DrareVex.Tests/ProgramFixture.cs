@@ -20,11 +20,20 @@ public sealed class ProgramFixture : IDisposable
 		Start();
 	}
 
+	Thread ui;
+	Control pump;	// a control of the UI thread, through which its message loop can be ended
+
 	// Runs Main on a new UI thread and waits for its main window.
 	public void Start()
 	{
+		// Mono's loop can miss the quit of a closed program; left running, it takes the new program's X events
+		if (ui != null && !ui.Join(10000))
+		{
+			pump.BeginInvoke(new Action(Application.ExitThread));
+			Assert.True(ui.Join(10000), "previous program ended");
+		}
 		CDrareVex.frmNMDIMain = null;
-		var ui = new Thread(() => typeof(CDrareVex).Assembly.EntryPoint.Invoke(null, null));
+		ui = new Thread(() => { pump = new Control(); pump.CreateControl(); typeof(CDrareVex).Assembly.EntryPoint.Invoke(null, null); });
 		ui.SetApartmentState(ApartmentState.STA);
 		ui.IsBackground = true;
 		ui.Start();
