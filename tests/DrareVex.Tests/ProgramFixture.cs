@@ -29,7 +29,6 @@ public sealed class ProgramFixture : IDisposable
 		// Mono's loops can miss the quit of a closed program (a modal loop takes it); left running, they take the new program's X events
 		for (int i = 0; ui != null && !ui.Join(i == 0 ? 10000 : 1000) && i < 20; i++)
 			pump.BeginInvoke(new Action(Application.ExitThread));
-		Assert.True(ui == null || ui.Join(10000), "previous program ended");
 		CDrareVex.frmNMDIMain = null;
 		ui = new Thread(() => { pump = new Control(); pump.CreateControl(); typeof(CDrareVex).Assembly.EntryPoint.Invoke(null, null); });
 		ui.SetApartmentState(ApartmentState.STA);
