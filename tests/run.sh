@@ -6,4 +6,10 @@ gcc -shared -fPIC -O2 -o "$top/stubs/ptyfix/libptyfix.so" "$top/stubs/ptyfix/pty
 dotnet build "$top/stubs/XmtrStandIn/XmtrStandIn.csproj" -nologo -v q
 # the printer (cups-pdf, set up by .ci/run) needs its scheduler
 lpstat -r 2>/dev/null | grep -q "is running" || { [ "$(id -u)" -eq 0 ] && [ -x /usr/sbin/cupsd ] && /usr/sbin/cupsd; } || true
-LD_PRELOAD="$top/stubs/ptyfix/libptyfix.so" xvfb-run -a dotnet test "$top/tests/DrareVex.Tests" -nologo "$@"
+# a test that does not end within 10 minutes stops the run and is named, rather than holding it
+run() { LD_PRELOAD="$top/stubs/ptyfix/libptyfix.so" xvfb-run -a dotnet test "$top/tests/DrareVex.Tests" -nologo --blame-hang-timeout 10m --blame-hang-dump-type none "$@"; }
+if [ $# -gt 0 ]; then run "$@"; exit; fi
+# under Mono, File > Exit can leave the closed program's message loop running in the process, where it
+# takes the next program's X events: the Exit test runs last, in a test host of its own, as a real exit ends the process
+run --filter "FullyQualifiedName!~ExitTests"
+run --filter "FullyQualifiedName~ExitTests" --no-build
