@@ -19,8 +19,8 @@ public class CalibrationTests
 	// Opens Diagnostic/Service > Calibration > item and waits for its form.
 	Form Open(string item, Func<Form> form)
 	{
-		app.ClickMenu("Diagnostic/Service", "Calibration", item);
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form().Visible)), item);
+		var click = app.ClickMenu("Diagnostic/Service", "Calibration", item);
+		Assert.True(ProgramFixture.WaitFor(() => click.IsCompleted && app.OnUi(() => form().Visible)), item);
 		return app.OnUi(form);
 	}
 

@@ -13,8 +13,8 @@ public class DiagnosticTests
 
 	Form Open(Form f, params string[] path)
 	{
-		app.ClickMenu(new[] { "Diagnostic/Service" }.Concat(path).ToArray());
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => f.Visible)), path.Last());
+		var click = app.ClickMenu(new[] { "Diagnostic/Service" }.Concat(path).ToArray());
+		Assert.True(ProgramFixture.WaitFor(() => click.IsCompleted && app.OnUi(() => f.Visible)), path.Last());
 		return f;
 	}
 

@@ -18,10 +18,11 @@ public class FileTests
 
 	void Click(Form form, string button) => app.Post(() => Field<Button>(form, button).PerformClick());
 
+	// A modal form's menu handler returns only when the form closes.
 	void Open(Form form, params string[] menu)
 	{
-		app.ClickMenu(menu);
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form.Visible)), string.Join(" > ", menu));
+		var click = app.ClickMenu(menu);
+		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => (click.IsCompleted || form.Modal) && form.Visible)), string.Join(" > ", menu));
 	}
 
 	[Fact]

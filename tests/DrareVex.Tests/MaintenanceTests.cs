@@ -22,8 +22,8 @@ public class MaintenanceTests
 	// Opens a Maintenance menu item and waits until the form is visible and its controls are enabled again.
 	void Open(Form frm, params string[] path)
 	{
-		app.ClickMenu(new[] { "Maintenance" }.Concat(path).ToArray());
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => frm.Visible)), frm.Name + " visible");
+		var click = app.ClickMenu(new[] { "Maintenance" }.Concat(path).ToArray());
+		Assert.True(ProgramFixture.WaitFor(() => click.IsCompleted && app.OnUi(() => frm.Visible)), frm.Name + " visible");
 		WaitIdle(frm);
 	}
 

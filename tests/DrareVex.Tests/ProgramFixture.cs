@@ -44,7 +44,7 @@ public sealed class ProgramFixture : IDisposable
 	public void OnUi(Action a) => Main.Invoke(a);
 
 	// Runs a, which may open a modal dialog, without waiting for it.
-	public void Post(Action a) => Main.BeginInvoke(a);
+	public IAsyncResult Post(Action a) => Main.BeginInvoke(a);
 
 	// A form's field (control) by its name.
 	public static T Field<T>(object o, string name) =>
@@ -105,9 +105,10 @@ public sealed class ProgramFixture : IDisposable
 	}
 
 	// Clicks a menu item of the main window by its path of texts, e.g. ("File", "Connect").
-	public void ClickMenu(params string[] path)
+	// Its result completes when the item's handler has returned (a form shown by it can be seen from a nested loop before).
+	public IAsyncResult ClickMenu(params string[] path)
 	{
-		Post(() =>
+		return Post(() =>
 		{
 			ToolStripItemCollection items = Main.MainMenuStrip.Items;
 			ToolStripMenuItem item = null;

@@ -39,8 +39,8 @@ public class SetupCharizeTests
 	// Opens a form through its menu item and waits for its reads.
 	Form Open(XmtrLink link, Func<Form> form, params string[] menu)
 	{
-		app.ClickMenu(menu);
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form() != null && form().Visible)), string.Join(" > ", menu));
+		var click = app.ClickMenu(menu);
+		Assert.True(ProgramFixture.WaitFor(() => click.IsCompleted && app.OnUi(() => form() != null && form().Visible)), string.Join(" > ", menu));
 		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => form().Controls.Find("btnOK", true)[0].Enabled), 60000), "read done");
 		Quiet(link);
 		return app.OnUi(form);

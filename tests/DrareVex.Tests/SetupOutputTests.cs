@@ -28,9 +28,9 @@ public class SetupOutputTests
 	// Opens a form through its menu item and waits until its reads are done (OK enabled again).
 	Form Open(Func<Form> form, params string[] menu)
 	{
-		app.ClickMenu(menu);
+		var click = app.ClickMenu(menu);
 		Form f = null;
-		Assert.True(ProgramFixture.WaitFor(() => app.OnUi(() => (f = form()).Visible && Ctl<Button>(f, "btnOK").Enabled), 60000), string.Join(" > ", menu) + " read");
+		Assert.True(ProgramFixture.WaitFor(() => click.IsCompleted && app.OnUi(() => (f = form()).Visible && Ctl<Button>(f, "btnOK").Enabled), 60000), string.Join(" > ", menu) + " read");
 		return f;
 	}
 
