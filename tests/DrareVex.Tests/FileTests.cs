@@ -129,8 +129,8 @@ public class FileTests
 	public void PortSettingsAreSavedAndReadBackAtTheNextStart()
 	{
 		string ini = CFileIO.gstrAppInitFile, saved = File.ReadAllText(ini);
-		// a port the system lists under a name that is not COMn: here a link to the stand-in's end of the pty pair
-		const string strListed = "/dev/ttyUSB97";
+		// a port the system lists under a name that is not COMn: here a link to the stand-in's end of the pty pair, named by the test process
+		string strListed = "/dev/ttyUSB" + System.Diagnostics.Process.GetCurrentProcess().Id;
 		void ChoosePort(string strPort, string strSpeed)
 		{
 			var form = CForms.frmNFilePortSettings;

@@ -126,7 +126,7 @@ public sealed class ProgramFixture : IDisposable
 	{
 		ClickMenu("File", "Connect");
 		Assert.True(WaitFor(() => OnUi(() => CForms.frmNFileConnect.Visible)), "connect dialog");
-		OnUi(() => CForms.frmNFileConnect.AcceptButton.PerformClick());
+		Post(() => CForms.frmNFileConnect.AcceptButton.PerformClick());	// a port that fails to open shows a message box from the click
 		Assert.True(WaitFor(() => CDrareVex.gblnConnectFlg, 120000), "connected");
 		OnUi(() => CForms.frmNFileConnect.CloseForm(null, EventArgs.Empty));
 	}
