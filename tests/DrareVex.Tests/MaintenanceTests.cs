@@ -64,6 +64,14 @@ public class MaintenanceTests
 		})), "save dialog");
 	}
 
+	// The log list's rows, each as its columns joined by sep, once it shows one (the read may come before).
+	string[] Rows(Form frm, string sep)
+	{
+		string[] rows = null;
+		ProgramFixture.WaitFor(() => (rows = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join(sep, i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray())).Length > 0, 5000);
+		return rows;
+	}
+
 	static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) =>
 		c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 
@@ -74,7 +82,7 @@ public class MaintenanceTests
 		{
 			var frm = CForms.frmNMainteXmtrErrorLog;
 			Open(frm, "Transmitter", "Event Log");
-			var row = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+			var row = Rows(frm, " ");
 			Assert.Equal(new[] { "12/08/25 09:41:07 Error - Sensor" }, row);
 			Click(frm, "btnClear");
 			Assert.Contains("Press OK to clear log.", app.AnswerMessageBox());
@@ -92,7 +100,7 @@ public class MaintenanceTests
 		{
 			var frm = CForms.frmNMainteXmtrEventLog;
 			Open(frm, "Transmitter", "User Change Log");
-			var row = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+			var row = Rows(frm, "|");
 			Assert.Equal(new[] { "12/09/25|14:05:33|Mass Flow Rate Unit|kg/min|kg/h" }, row);
 
 			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ChangeLog" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".csv");
@@ -111,7 +119,7 @@ public class MaintenanceTests
 		{
 			var frm = CForms.frmNMainteXmtrTempLog;
 			Open(frm, "Transmitter", "Transmitter Temperature Log");
-			var row = app.OnUi(() => Ctl<ListView>(frm, "listView1").Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+			var row = Rows(frm, " ");
 			Assert.Equal(new[] { "12/08/25 00:00 41.5 18.2" }, row);
 			Click(frm, "btnClear");
 			Assert.Contains("restart logging transmitter temperature", app.AnswerMessageBox());
