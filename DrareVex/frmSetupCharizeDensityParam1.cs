@@ -658,13 +658,13 @@ namespace DrareVex
                         bytSendCmdNo = 215;
                         break;
                     case 5:							//テスト度数（水）書込み
-                        bytSendCmdNo = 220;
-                        break;
-                    case 6:							//テスト度数用温度書込み
                         bytSendCmdNo = 212;
                         break;
-                    case 7:							//密度β値書込み
+                    case 6:							//テスト度数用温度書込み
                         bytSendCmdNo = 214;
+                        break;
+                    case 7:							//密度β値書込み
+                        bytSendCmdNo = 220;
                         break;
 				}
 

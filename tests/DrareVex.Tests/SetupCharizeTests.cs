@@ -74,7 +74,7 @@ public class SetupCharizeTests
 		app.OnUi(() => { foreach (Form f in forms) f.GetType().GetMethod("CloseForm").Invoke(f, new object[] { null, EventArgs.Empty }); });
 	}
 
-	// Opens a form, changes one field, writes, and checks the form shows the new value when opened again.
+	// Opens a form, changes one field, writes, and checks the form shows the new value from the write's answer and when opened again.
 	void WriteComesBack(XmtrLink link, Func<Form> form, string[] menu, string name, Action<Form> change, string expected)
 	{
 		Form f = Open(link, form, menu);
@@ -82,6 +82,7 @@ public class SetupCharizeTests
 		int pos = link.Transcript.Length;
 		Ok(link, f);
 		Assert.Contains("   write [", link.Transcript.Substring(pos));
+		Assert.Equal(expected, Get(f, name));
 		Close(f);
 		f = Open(link, form, menu);
 		Assert.Equal(expected, Get(f, name));
@@ -113,7 +114,7 @@ public class SetupCharizeTests
 				Close(f);
 
 				WriteComesBack(link, () => CForms.frmNSetupCharizeFlow, M(Chariz, "Flow Param"), "txtSK20", g => Set(g, "txtSK20", "1870.000"), "1870.000");
-				WriteComesBack(link, () => CForms.frmNSetupCharizeDensityParam1, M(Chariz, "Density Param 1"), "txtDensHigh", g => Set(g, "txtDensHigh", "0.9990"), "0.9990");
+				WriteComesBack(link, () => CForms.frmNSetupCharizeDensityParam1, M(Chariz, "Density Param 1"), "txtDensHigh", g => Set(g, "txtDensHigh", "0.999"), "0.9990");
 				WriteComesBack(link, () => CForms.frmNSetupCharizeDensityParam2, M(Chariz, "Density Param 2"), "txtDensFa20kd", g => Set(g, "txtDensFa20kd", "191.000"), "191.000");
 				WriteComesBack(link, () => CForms.frmNSetupCharizeZeroFactor, M(Chariz, "Zero Factor"), "txtZeroMassFlow", g => Set(g, "txtZeroMassFlow", "0.0200"), "0.0200");
 				WriteComesBack(link, () => CForms.frmNSetupCharizeOther, M(Chariz, "Other"), "txtAdjustFrequency", g => Set(g, "txtAdjustFrequency", "184.000"), "184.000");
